@@ -8,4 +8,12 @@ namespace IDATA_Plus_Monitor
         IData_Device,
         FD_Device
     }
+
+    /// <summary>
+    /// The device kind that the settings file treats as IData.
+    /// </summary>
+    public static class Firmware_Enumerator
+    {
+        public const Device_Types_Enum DEVICE_TYPE_IDATA = Device_Types_Enum.IData_Device;
+    }
 }

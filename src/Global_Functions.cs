@@ -283,11 +283,11 @@ namespace IDATA_Plus_Monitor
 
                 if (Param_Type_iTurn != 0)
                 {
-                    Parameter.Iturn_Profiles_Is_Mandatory = true;
+                    Parameter.Melradex_Profiles_Is_Mandatory = true;
                 }
                 else
                 {
-                    Parameter.Iturn_Profiles_Is_Mandatory = false;
+                    Parameter.Melradex_Profiles_Is_Mandatory = false;
                 }
 
                 if (Ign_On_Param != 0)
@@ -509,6 +509,23 @@ namespace IDATA_Plus_Monitor
             }
 
             return "Unknown Parameter Type";
+        }
+
+        public static string Get_CAN_Type_Name_FD(byte CAN_Type)
+        {
+            switch (CAN_Type)
+            {
+                case 0: return "Standard(11 Bits)";
+                case 1: return "Extended(29 Bits)";
+                case 2: return "FD Standard(11 Bits)";
+                case 3: return "FD Extended(29 Bits)";
+                default: return "Unknown CAN Type";
+            }
+        }
+
+        public static string Get_CAN_Type_Name_IData(byte CAN_Type)
+        {
+            return (CAN_Type <= 1) ? Get_CAN_Type_Name_FD(CAN_Type) : "Unknown CAN Type";
         }
 
         public static string Get_Parameter_Report_Type_Name(int Message_Type)
@@ -810,7 +827,7 @@ namespace IDATA_Plus_Monitor
                                 Bit_Count = ((CAN_Engine_IData_Parameter_Object)Parameter).Bit_Count,
                                 Type = ((CAN_Engine_IData_Parameter_Object)Parameter).Type,
                                 Parameter_Flags = ((CAN_Engine_IData_Parameter_Object)Parameter).Parameter_Flags,
-                                Iturn_Profiles_Is_Mandatory = ((CAN_Engine_IData_Parameter_Object)Parameter).Iturn_Profiles_Is_Mandatory,
+                                Melradex_Profiles_Is_Mandatory = ((CAN_Engine_IData_Parameter_Object)Parameter).Melradex_Profiles_Is_Mandatory,
                                 Start_Bit = Convert.ToUInt16(((CAN_Engine_IData_Parameter_Object)Parameter).Start_Bit),
                                 Multiplying = Convert.ToUInt32(((CAN_Engine_IData_Parameter_Object)Parameter).Multiplying),
                                 Divide = Convert.ToUInt32(((CAN_Engine_IData_Parameter_Object)Parameter).Divide),
@@ -841,7 +858,7 @@ namespace IDATA_Plus_Monitor
                                 Bit_Count = ((CAN_Engine_FDCan_Parameter_Object)Parameter).Bit_Count,
                                 Type = ((CAN_Engine_FDCan_Parameter_Object)Parameter).Type,
                                 Parameter_Flags = ((CAN_Engine_FDCan_Parameter_Object)Parameter).Parameter_Flags,
-                                Iturn_Profiles_Is_Mandatory = ((CAN_Engine_FDCan_Parameter_Object)Parameter).Iturn_Profiles_Is_Mandatory,
+                                Melradex_Profiles_Is_Mandatory = ((CAN_Engine_FDCan_Parameter_Object)Parameter).Melradex_Profiles_Is_Mandatory,
                                 Start_Bit = Convert.ToByte(((CAN_Engine_FDCan_Parameter_Object)Parameter).Start_Bit),
                                 Multiplying = Convert.ToUInt16(((CAN_Engine_FDCan_Parameter_Object)Parameter).Multiplying),
                                 Divide = Convert.ToUInt16(((CAN_Engine_FDCan_Parameter_Object)Parameter).Divide),
@@ -929,6 +946,7 @@ namespace IDATA_Plus_Monitor
         public bool Parameter_Is_In_Hex_Format { get; set; }
         public string[] Parameter_Combo_items { get; set; }
         public string Parameter_Remarks { get; set; } = "";
+        public bool Parameter_Is_Special { get; set; }
 
         public Global_Settings_GUI_Parameter(
                                         int _Parameter_ID = 0,

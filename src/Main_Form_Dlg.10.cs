@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using zaltazo.plus.monitor;
 using System.Threading;
 using System.Web.Script.Serialization;
 using System.Security.Policy;

@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
-using Ituran.Erm.Auth;
-using Ituran.Erm.Auth.Exceptions;
-using Ituran.Erm.Auth.Models;
+using Zaltazo.Erm.Auth;
+using Zaltazo.Erm.Auth.Exceptions;
+using Zaltazo.Erm.Auth.Models;
 
 namespace IDATA_Plus_Monitor
 {
@@ -20,7 +20,7 @@ namespace IDATA_Plus_Monitor
         /// Sign-in handler. It is async void, so every failure must be caught inside it; the two
         /// nested try blocks make sure no exception escapes to the message loop.
         /// </summary>
-        private async void On_Connect_To_Ituran_Server_Button_Click(object sender, EventArgs e)
+        private async void On_Connect_To_Zaltazo_Server_Button_Click(object sender, EventArgs e)
         {
             try
             {
@@ -33,7 +33,7 @@ namespace IDATA_Plus_Monitor
                 m_Current_Loaded_Profile = null;
                 // Taken from the device type selection at sign-in time. Device_Type_ComboBox is
                 // locked once connected, so this value stays valid for the whole session.
-                m_IturanApiClient.Is_Work_On_FD_Device = IS_FD_DEVICE();
+                m_ZaltazoApiClient.Is_Work_On_FD_Device = IS_FD_DEVICE();
 
                 try
                 {
@@ -71,11 +71,11 @@ namespace IDATA_Plus_Monitor
 
                     // Login fills the token object, the profile list and the make/model list
                     // through ref. A false result means the lists may be left null.
-                    if (m_IturanApiClient.Login(TokenResult.AccessToken, ref m_Result_Autentication, ref m_Loaded_Profiles_List, ref m_Loaded_Make_Models))
+                    if (m_ZaltazoApiClient.Login(TokenResult.AccessToken, ref m_Result_Autentication, ref m_Loaded_Profiles_List, ref m_Loaded_Make_Models))
                     {
-                        Ituran_User_Connected_Label.Text = "Welcome " + User_Display_Name;
+                        Zaltazo_User_Connected_Label.Text = "Welcome " + User_Display_Name;
 
-                        Do_Operations_While_Connect_To_Ituran_Server();
+                        Do_Operations_While_Connect_To_Zaltazo_Server();
 
                         // An empty profile list is only a warning. The session still counts as
                         // connected, and the buttons were already enabled above.
@@ -142,7 +142,7 @@ namespace IDATA_Plus_Monitor
             }
         }
 
-        private void On_Disconnect_From_Ituran_Server_Button_Click(object sender, EventArgs e)
+        private void On_Disconnect_From_Zaltazo_Server_Button_Click(object sender, EventArgs e)
         {
             if (Check_If_Can_Start_A_New_Operation())
             {
@@ -152,7 +152,7 @@ namespace IDATA_Plus_Monitor
             }
         }
 
-        private void On_Refresh_Ituran_Server_Button_Click(object sender, EventArgs e)
+        private void On_Refresh_Zaltazo_Server_Button_Click(object sender, EventArgs e)
         {
             if (Check_If_Can_Start_A_New_Operation())
             {
@@ -203,7 +203,7 @@ namespace IDATA_Plus_Monitor
                 }
                 catch (Exception Ex)
                 {
-                    Do_Operations_While_Disconnect_From_Ituran_Server();
+                    Do_Operations_While_Disconnect_From_Zaltazo_Server();
 
                     MessageBox.Show("Can't Get Profiles From The Server: " + Ex.Message, "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -507,7 +507,7 @@ namespace IDATA_Plus_Monitor
             else
             {
                 // Check if Ituran Server is connected or not
-                if (!m_IturanApiClient.Is_Connected())
+                if (!m_ZaltazoApiClient.Is_Connected())
                 {
                     MessageBox.Show("Not Currently Logged In", "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -565,7 +565,7 @@ namespace IDATA_Plus_Monitor
             {
                 // Any failure to start the operation signs the user out and resets the UI,
                 // including closing the progress form just created.
-                Do_Operations_While_Disconnect_From_Ituran_Server();         
+                Do_Operations_While_Disconnect_From_Zaltazo_Server();         
 
                 MessageBox.Show(Operation_Description + " Failed: " + Ex.Message, "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -574,11 +574,11 @@ namespace IDATA_Plus_Monitor
         /// <summary>
         /// Switches the buttons into signed-in mode.
         /// </summary>
-        private void Do_Operations_While_Connect_To_Ituran_Server()
+        private void Do_Operations_While_Connect_To_Zaltazo_Server()
         {
-            Connect_To_Ituran_Server_Button.Enabled = false;
-            Disconnect_From_Ituran_Server_Button.Enabled = true;
-            Refresh_Ituran_Server_Button.Enabled = true;
+            Connect_To_Zaltazo_Server_Button.Enabled = false;
+            Disconnect_From_Zaltazo_Server_Button.Enabled = true;
+            Refresh_Zaltazo_Server_Button.Enabled = true;
 
             Load_Profile_Data_Button.Enabled = true;
             Create_New_Profile_Button.Enabled = true;
@@ -595,12 +595,12 @@ namespace IDATA_Plus_Monitor
         /// Returns to the signed-out state. It clears all session data and disposes the
         /// authentication service, so the next sign-in starts fresh.
         /// </summary>
-        private void Do_Operations_While_Disconnect_From_Ituran_Server()
+        private void Do_Operations_While_Disconnect_From_Zaltazo_Server()
         {
-            Ituran_User_Connected_Label.Text = "";
-            Connect_To_Ituran_Server_Button.Enabled = true;
-            Disconnect_From_Ituran_Server_Button.Enabled = false;
-            Refresh_Ituran_Server_Button.Enabled = false;
+            Zaltazo_User_Connected_Label.Text = "";
+            Connect_To_Zaltazo_Server_Button.Enabled = true;
+            Disconnect_From_Zaltazo_Server_Button.Enabled = false;
+            Refresh_Zaltazo_Server_Button.Enabled = false;
 
             Load_Profile_Data_Button.Enabled = false;
             Create_New_Profile_Button.Enabled = false;
@@ -847,7 +847,7 @@ namespace IDATA_Plus_Monitor
                                 // Only the first parameter with a matching ID is marked.
                                 if (Mandatory_Parameter_ID == Params_List[i].Parameter_ID)
                                 {
-                                    Params_List[i].Iturn_Profiles_Is_Mandatory = true;
+                                    Params_List[i].Melradex_Profiles_Is_Mandatory = true;
                                     break;
                                 }
                             }

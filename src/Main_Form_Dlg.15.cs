@@ -486,7 +486,7 @@ namespace IDATA_Plus_Monitor
         {
             // While connected, only the Send and Load buttons for the current tab are enabled;
             // other tabs leave all of them disabled.
-            if (Device_Connection_Status == (int)DEVICE_CONNECTION_STATUS.DEVICE_CONNECTED)
+            if (Device_Connection_Status == APP_CONST.DEVICE_IS_CONNECTED)
             {
                 Send_Params_Button.Enabled = false;
                 Load_Parameters_Button.Enabled = false;
@@ -708,10 +708,10 @@ namespace IDATA_Plus_Monitor
             //-------------------------------------------------
             // let us start in disconnected mode
             //-------------------------------------------------
-            Device_Connection_Status = (int)DEVICE_CONNECTION_STATUS.DEVICE_NOT_CONNECTED;
+            Device_Connection_Status = APP_CONST.DEVICE_DISCONNECT;
 
             // The minor version is padded to two digits, so 1 and 5 display as "1.05".
-            Text = "IDATA Plus Monitor Version: " + (APP_CONST.MAJOR_VERSION_NO).ToString() + "." + APP_CONST.MINOR_VERSION_NO.ToString("00");
+            Text = "IDATA Plus Monitor Version: " + (APP_CONST.SOFTWARE_MAJOR_VERSION).ToString() + "." + APP_CONST.SOFTWARE_MINOR_VERSION.ToString("00");
 
             Change_Edit_Rule_TextBox_State(false);
             Calcultae_Column_Range(null, null);
@@ -751,9 +751,9 @@ namespace IDATA_Plus_Monitor
         {
             MessageBox.Show("            IDATA Plus Monitor            \n" +
                             "                                                                              \n" +
-                            "            Major Version Number :  " + (APP_CONST.MAJOR_VERSION_NO).ToString() + "\n" +
+                            "            Major Version Number :  " + (APP_CONST.SOFTWARE_MAJOR_VERSION).ToString() + "\n" +
                             "                                                                              \n" +
-                            "            Minor Version Number :  " + APP_CONST.MINOR_VERSION_NO.ToString("00") + "\n" +
+                            "            Minor Version Number :  " + APP_CONST.SOFTWARE_MINOR_VERSION.ToString("00") + "\n" +
                             "                                                                              \n" +
                             "            Copyright (c) Sample Devices Ltd,2026                    \n" +
                             "                                                                              \n" +
@@ -953,8 +953,8 @@ namespace IDATA_Plus_Monitor
                     Reset_Have_Change_In_Settings();
                     if (Return_Code == (int)LOAD_FILE_RETURE_CODE.NO_ERROR_IN_LOAD_FROM_FILE)
                     {
-                        Text = "IDATA Plus Monitor Version: " + (APP_CONST.MAJOR_VERSION_NO).ToString() + "." +
-                               APP_CONST.MINOR_VERSION_NO.ToString("00") + "    Current Settings File ==> " + OpenFileName;
+                        Text = "IDATA Plus Monitor Version: " + (APP_CONST.SOFTWARE_MAJOR_VERSION).ToString() + "." +
+                               APP_CONST.SOFTWARE_MINOR_VERSION.ToString("00") + "    Current Settings File ==> " + OpenFileName;
 
                         MessageBox.Show("Successfuly Finish To Load Settings.", "IDATA Plus Monitor", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

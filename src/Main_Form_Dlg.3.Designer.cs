@@ -5,14 +5,9 @@ namespace IDATA_Plus_Monitor
     using System.Windows.Forms;
     using System.IO.Ports;
     using System.Drawing;
-    using MCL.Network;
-    using MCL.Core;
-    using MCL.Authentication;
-    using Ituran.Erm.Auth;
+    using Zaltazo.Erm.Auth;
     using System.Web.UI;
     using System.Runtime.InteropServices;
-    using MCL.Global_Monitor.Common;
-    using Smart.Utils;
     using System.Security.Cryptography;
     using System.Web.Script.Serialization;
 

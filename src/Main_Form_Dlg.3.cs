@@ -1,4 +1,4 @@
-using Ituran.Erm.Auth;
+using Zaltazo.Erm.Auth;
 using System;
 using System.Windows.Forms;
 using System.Threading;

@@ -1,5 +1,3 @@
-using Ituran.Erm.Auth.UserManagement;
-using Ituran.Erm.UI;
 using Microsoft.CSharp.RuntimeBinder;
 using System;
 using System.CodeDom.Compiler;
@@ -27,7 +25,7 @@ namespace IDATA_Plus_Monitor
                 Device_Global_Settings_Grid.Begin_Update();
                 // Only the classical K-line main type takes this branch. Every other device type
                 // falls into the else branch and is treated as FD_Device_Global_Settings.
-                if (Object.GetDeviceType() == Device_Types_Enum.IData_IdataPlus_Classical_K_Line_Plus_Main)
+                if (Object.GetDeviceType() == Device_Types_Enum.IData_Device)
                 {
                     Device_Global_Settings_Grid.Set_Numeric_Byte_Value(APP_CONST.Param__Device_ID, ((IData_Global_Settings)Object).Device_ID);
                     Device_Global_Settings_Grid.Set_Numeric_UINT16_Value(APP_CONST.Param__Configuration_ID, ((IData_Global_Settings)Object).Configuration_ID);

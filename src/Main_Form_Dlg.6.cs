@@ -8,49 +8,6 @@ namespace IDATA_Plus_Monitor
 {
     public partial class Main_Form_Dlg
     {
-        #region Members
-        private List<CAN_Engine_Parameter_Base_Object> Params_List = null;
-        private List<CAN_Engine_Histogram_Object> Histograms_List = null;
-        private List<Histogram_GUI_User_Control> Histograms_Objects_List = null;
-        private List<string> Commands_List = null;
-        private int Device_Connection_Status;
-
-        private bool Send_Delete_Histogram_Command = false;
-        private bool Send_Update_Histograms_Command = false;
-        private bool Send_Load_Histograms_Command = false;
-
-        private bool Dont_Show_Message_Before_Delete = false;
-        #endregion
-
-        #region Control Variables
-        private System.Windows.Forms.Label Total_Histograms_Event_Count_Label;
-
-        private System.Windows.Forms.Panel Active_Histograms_Panel;
-
-        private System.Windows.Forms.Label Total_Valid_Histograms_Label;
-        private System.Windows.Forms.NumericUpDown Histogram_Time_Interval_Numeric;
-        private System.Windows.Forms.Label One_Column_Range_Result;
-        private DataGridView Histogram_Parameters_Grid;
-        private NumericUpDown Histogram_Total_Columns_Numeric;
-        private NumericUpDown End_Histogram_Range_Numeric;
-        private NumericUpDown Start_Histogram_Range_Numeric;
-        private TextBox Histogram_Main_Parameter_ID_Textbox;
-        private TextBox Histogram_Name_Textbox;
-        private TextBox Histogram_ID_Textbox;
-        private DataGridView Histogram_Grid;
-        private ContextMenuStrip Histograms_Right_Click_Menu;
-        private ToolStripMenuItem Remove_Histogram_From_List;
-        private ToolStripMenuItem Remove_Histogram_From_Device;
-        private ToolStripMenuItem Remove_Histogram_From_List_And_Device;
-        private ToolStripMenuItem Send_Histogram_To_Device;
-        private ToolStripMenuItem Load_Histogram_From_Device;
-        private ToolStripMenuItem Send_All_Histograms_To_Device;
-        private ToolStripMenuItem Load_All_Histograms_From_Device;
-        private ToolStripMenuItem Delete_All_Histograms_Local_Only;
-        private ToolStripMenuItem Delete_All_Histograms_In_Device;
-        private ToolStripMenuItem Delete_All_Histograms_In_Device_And_Application;
-        #endregion
-
         #region Events
 
         /// <summary>

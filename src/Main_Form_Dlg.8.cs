@@ -5,7 +5,7 @@ using System.Resources;
 using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using Ituran.Erm.Auth;
+using Zaltazo.Erm.Auth;
 
 namespace IDATA_Plus_Monitor
 {
@@ -104,7 +104,7 @@ namespace IDATA_Plus_Monitor
                     Reset_Communication_Variabels();
                     // This branch assigns a new command list instead of adding to the existing
                     // one. An empty or null result means the parameter could not be encoded.
-                    Commands_List = Message_Builder_Manager.Prepare_Send_Can_Engine_Parameters_Commands(Params_To_Send, IS_SEND_DATA_BINARY(), GET_ENET_MESSAGE_MAX_SIZE(), false, 0, IS_ITURAN(), IS_FD_DEVICE());
+                    Commands_List = Message_Builder_Manager.Prepare_Send_Can_Engine_Parameters_Commands(Params_To_Send, IS_SEND_DATA_BINARY(), GET_ENET_MESSAGE_MAX_SIZE(), false, 0, IS_ZALTAZO(), IS_FD_DEVICE());
 
                     if (Commands_List != null && Commands_List.Count > 0)
                     {
@@ -234,7 +234,7 @@ namespace IDATA_Plus_Monitor
                     Parameters_Grid[16, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x20) != 0 ? 1 : 0;
                     Parameters_Grid[17, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x10) != 0 ? 1 : 0;
                     Parameters_Grid[18, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x08) != 0 ? 1 : 0;
-                    Parameters_Grid[20, New_Row_Index].Value = Params_To_Add_List[Counter].Iturn_Profiles_Is_Mandatory == true ? 1 : 0;
+                    Parameters_Grid[20, New_Row_Index].Value = Params_To_Add_List[Counter].Melradex_Profiles_Is_Mandatory == true ? 1 : 0;
 
                     DataGridViewComboBoxCell Param_Type_Combo = (DataGridViewComboBoxCell)Parameters_Grid[13, New_Row_Index];
 
@@ -389,7 +389,7 @@ namespace IDATA_Plus_Monitor
                     {
                         ((CAN_Engine_FDCan_Parameter_Object)Param).Offset = Counter;
                         ((CAN_Engine_FDCan_Parameter_Object)Param).Parameter_Flags |= 0x08;
-                        ((CAN_Engine_FDCan_Parameter_Object)Param).Iturn_Profiles_Is_Mandatory = true;
+                        ((CAN_Engine_FDCan_Parameter_Object)Param).Melradex_Profiles_Is_Mandatory = true;
                     }
                     else
                     {
@@ -417,7 +417,7 @@ namespace IDATA_Plus_Monitor
                     {
                         ((CAN_Engine_IData_Parameter_Object)Param).Offset = (short)Counter;
                         ((CAN_Engine_IData_Parameter_Object)Param).Parameter_Flags |= 0x08;
-                        ((CAN_Engine_IData_Parameter_Object)Param).Iturn_Profiles_Is_Mandatory = true;
+                        ((CAN_Engine_IData_Parameter_Object)Param).Melradex_Profiles_Is_Mandatory = true;
                     }
                     else
                     {
@@ -557,7 +557,7 @@ namespace IDATA_Plus_Monitor
             if (Get_Command_To_Send_Details_From_GUI() != null)
             {
                 Reset_Communication_Variabels();
-                Commands_List.Add(Message_Builder_Manager.Prepare_Start_To_Send_Message_Command(Get_Command_To_Send_Details_From_GUI(), IS_SEND_DATA_BINARY(), 0, IS_ITURAN(), false, IS_FD_DEVICE()));
+                Commands_List.Add(Message_Builder_Manager.Prepare_Start_To_Send_Message_Command(Get_Command_To_Send_Details_From_GUI(), IS_SEND_DATA_BINARY(), 0, IS_ZALTAZO(), false, IS_FD_DEVICE()));
 
                 if (Commands_List != null && Commands_List.Count > 0)
                 {

@@ -59,7 +59,7 @@ namespace IDATA_Plus_Monitor
 
                     // Device-side items are enabled only while the port is open and no outgoing
                     // commands are queued, so a new request never joins a batch still being sent.
-                    if (Device_Connection_Status == (byte)eDevice_Connection_Status.COM_IS_OPENED && Commands_List.Count == 0)
+                    if (Device_Connection_Status == (byte)APP_CONST.DEVICE_IS_CONNECTED && Commands_List.Count == 0)
                     {
                         Periodic_Commands_To_Send_Right_Click_Menu.Items["Remove_CMD_From_List"].Enabled = true;
                         Periodic_Commands_To_Send_Right_Click_Menu.Items["Remove_CMD_From_Device"].Enabled = true;
@@ -596,14 +596,14 @@ namespace IDATA_Plus_Monitor
         /// </summary>
         private void On_Add_Rule_Button_Click(object sender, EventArgs e)
         {
-            if (Add_Rule_Current_State == (byte)eAdd_Rule.ADD_RULE)
+            if (Add_Rule_Current_State == (byte)APP_CONST.WAIT_FOR_ADDING_NEW_RULE)
             {
                 // At most 100 rules are allowed; the check runs before editing starts, so a full
                 // list never opens the editor.
                 if (Rules_List.Count < 100)
                 {
                     Add_Rule_Button.Text = "Save Rule";
-                    Add_Rule_Current_State = (byte)eAdd_Rule.SAVE_RULE;
+                    Add_Rule_Current_State = (byte)APP_CONST.WAIT_FOR_SAVE_NEW_RULE;
 
                     Remove_Rule_Button.Enabled = false;
                     Edit_Rule_Button.Enabled = false;
@@ -634,12 +634,12 @@ namespace IDATA_Plus_Monitor
                     if (MessageBox.Show(Error_Text, "IDATA Plus Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Cancel)
                     {
                         Add_Rule_Button.Text = "Add Rule";
-                        Add_Rule_Current_State = (byte)eAdd_Rule.ADD_RULE;
+                        Add_Rule_Current_State = (byte)APP_CONST.WAIT_FOR_ADDING_NEW_RULE;
 
                         Remove_Rule_Button.Enabled = true;
                         Edit_Rule_Button.Enabled = true;
                         Rules_Grid.Enabled = true;
-                        if (Device_Connection_Status == (byte)eDevice_Connection_Status.COM_IS_OPENED)
+                        if (Device_Connection_Status == (byte)APP_CONST.DEVICE_IS_CONNECTED)
                         {
                             // Send and load are enabled again only when the device port is open.
                             Send_Rules_Button.Enabled = true;
@@ -655,12 +655,12 @@ namespace IDATA_Plus_Monitor
                 else
                 {
                     Add_Rule_Button.Text = "Add Rule";
-                    Add_Rule_Current_State = (byte)eAdd_Rule.ADD_RULE;
+                    Add_Rule_Current_State = (byte)APP_CONST.WAIT_FOR_ADDING_NEW_RULE;
 
                     Remove_Rule_Button.Enabled = true;
                     Edit_Rule_Button.Enabled = true;
                     Rules_Grid.Enabled = true;
-                    if (Device_Connection_Status == (byte)eDevice_Connection_Status.COM_IS_OPENED)
+                    if (Device_Connection_Status == (byte)APP_CONST.DEVICE_IS_CONNECTED)
                     {
                         Send_Rules_Button.Enabled = true;
                         Load_Rules_Button.Enabled = true;
@@ -708,9 +708,9 @@ namespace IDATA_Plus_Monitor
             if (null != Rules_Grid.CurrentCell && Rules_Grid.CurrentCell.RowIndex < Rules_Grid.RowCount)
             {
 
-                if (Rules_Edit_Current_State == (byte)eEdit_Rule.START_EDIT_RULE)
+                if (Rules_Edit_Current_State == (byte)APP_CONST.WAIT_FRO_RULE_START_EDIT)
                 {
-                    Rules_Edit_Current_State = (byte)eEdit_Rule.FINISH_EDIT_RULE;
+                    Rules_Edit_Current_State = (byte)APP_CONST.WAIT_FOR_RULE_END_EDIT;
 
                     Add_Rule_Button.Enabled = false;
                     Remove_Rule_Button.Enabled = false;
@@ -733,13 +733,13 @@ namespace IDATA_Plus_Monitor
                     {
                         if (MessageBox.Show(Error_Text, "IDATA Plus Monitor", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Cancel)
                         {
-                            Rules_Edit_Current_State = (byte)eEdit_Rule.START_EDIT_RULE;
+                            Rules_Edit_Current_State = (byte)APP_CONST.WAIT_FRO_RULE_START_EDIT;
 
                             Add_Rule_Button.Enabled = true;
                             Remove_Rule_Button.Enabled = true;
                             Rules_Grid.Enabled = true;
                             Edit_Rule_Button.Text = "Start Edit Rule";
-                            if (Device_Connection_Status == (byte)eDevice_Connection_Status.COM_IS_OPENED)
+                            if (Device_Connection_Status == (byte)APP_CONST.DEVICE_IS_CONNECTED)
                             {
                                 Send_Rules_Button.Enabled = true;
                                 Load_Rules_Button.Enabled = true;
@@ -752,13 +752,13 @@ namespace IDATA_Plus_Monitor
                     }
                     else
                     {
-                        Rules_Edit_Current_State = (byte)eEdit_Rule.START_EDIT_RULE;
+                        Rules_Edit_Current_State = (byte)APP_CONST.WAIT_FRO_RULE_START_EDIT;
 
                         Add_Rule_Button.Enabled = true;
                         Remove_Rule_Button.Enabled = true;
                         Rules_Grid.Enabled = true;
                         Edit_Rule_Button.Text = "Start Edit Rule";
-                        if (Device_Connection_Status == (byte)eDevice_Connection_Status.COM_IS_OPENED)
+                        if (Device_Connection_Status == (byte)APP_CONST.DEVICE_IS_CONNECTED)
                         {
                             Send_Rules_Button.Enabled = true;
                             Load_Rules_Button.Enabled = true;

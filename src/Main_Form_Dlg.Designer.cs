@@ -285,7 +285,7 @@ namespace IDATA_Plus_Monitor {
 
                                         Status_Str = DTC_Activation_Status == 0x01 ? "Fault Code Added" : "Fault Code Removed";
                                         Event_Log_String = Fault_Code_UInt16.ToString("X");
-                                        Event_Stream_String = Global_Functions.Get_Fault_Code_Description((int)Fault_Code_UInt16);
+                                        Event_Stream_String = Global_Functions.Get_Fault_Code_Description(Fault_Code_UInt16);
 
                                     } else if (Event_Id == 418) {
                                         Event_Log_String = "";

@@ -49,7 +49,7 @@ namespace IDATA_Plus_Monitor
                     // Device commands are offered only while a unit is connected and no command is
                     // still queued in Commands_List. Otherwise a new command would be mixed into
                     // the batch that is already being sent.
-                    if (Device_Connection_Status == (int)Device_Connection.Connected_Device && Commands_List.Count == 0)
+                    if (Device_Connection_Status == APP_CONST.DEVICE_IS_CONNECTED && Commands_List.Count == 0)
                     {
                         Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_List"].Enabled = true;
                         Rules_Grid_Right_Click_Menu.Items["Remove_Rule_From_Device"].Enabled = true;

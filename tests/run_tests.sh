@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Builds the program, the stand-ins and the tests, then runs the tests under Mono (and Xvfb, for the forms).
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/IDATA_Plus_Monitor.Tests/IDATA_Plus_Monitor.Tests.csproj -nologo -v q
+# --- stand-ins built here (one line each) ---
+# --- end stand-ins ---
+export MONO_IOMAP=all
+runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+xvfb-run -a mono "$runner" tests/IDATA_Plus_Monitor.Tests/bin/Debug/net48/IDATA_Plus_Monitor.Tests.dll "$@"

@@ -474,7 +474,7 @@ namespace IDATA_Plus_Monitor
     TextBox JASON_Path_TextBox;
     Button Browse_Config_JSON_File_Button;
     ToolStripComboBox ComComboBox;
-    ToolStripComboBox Device_Type_ComboBox;
+    CancelableComboBox Device_Type_ComboBox;
     ToolStripComboBox Star_Link_Type_Combo;
     SplitContainer splitContainer7;
     GroupBox groupBox1;

@@ -12,5 +12,5 @@ export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then
   mono "$app/IDATA_Plus_Monitor.exe"
 else
-  xvfb-run -a mono "$app/IDATA_Plus_Monitor.exe"
+  xvfb-run -a -s "-screen 0 1920x1080x24" mono "$app/IDATA_Plus_Monitor.exe"
 fi

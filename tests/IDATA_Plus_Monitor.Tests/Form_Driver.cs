@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -21,6 +23,51 @@ namespace IDATA_Plus_Monitor.Tests
             Form.Show();
             Pump();
             return Form;
+        }
+
+        /// <summary>
+        /// Texts of the modal dialogs and message boxes shown so far (a message box's message, or
+        /// a dialog's title).
+        /// </summary>
+        public static readonly List<string> Shown_Dialogs = new List<string>();
+        private static readonly Queue<Action<Form>> Dialog_Handlers = new Queue<Action<Form>>();
+        private static readonly HashSet<Form> Handled_Dialogs = new HashSet<Form>();
+        private static Timer Dialog_Timer;
+
+        /// <summary>
+        /// Answers the next modal dialogs in turn with the given handlers; one that comes with no
+        /// handler left is answered OK.
+        /// </summary>
+        public static void On_Next_Dialogs(params Action<Form>[] Handlers)
+        {
+            foreach (Action<Form> Handler in Handlers)
+            {
+                Dialog_Handlers.Enqueue(Handler);
+            }
+            if (Dialog_Timer == null)
+            {
+                Dialog_Timer = new Timer() { Interval = 20 };
+                Dialog_Timer.Tick += On_Dialog_Timer_Tick;
+                Dialog_Timer.Start();
+            }
+        }
+
+        public static Action<Form> Answer(DialogResult Result)
+        {
+            return Dialog => Dialog.DialogResult = Result;
+        }
+
+        private static void On_Dialog_Timer_Tick(object sender, EventArgs e)
+        {
+            foreach (Form Dialog in new List<Form>(Application.OpenForms.Cast<Form>()))
+            {
+                if (Dialog.Modal && Dialog.Visible && Handled_Dialogs.Add(Dialog))
+                {
+                    FieldInfo Message = Dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Shown_Dialogs.Add(Message != null ? (string)Message.GetValue(Dialog) : Dialog.Text);
+                    (Dialog_Handlers.Count > 0 ? Dialog_Handlers.Dequeue() : Answer(DialogResult.OK))(Dialog);
+                }
+            }
         }
 
         public static void Pump(int Milliseconds = 50)

@@ -28,5 +28,18 @@ namespace IDATA_Plus_Monitor.Tests
                 Assert.Equal(0, Form_Driver.Get<CancelableComboBox>(Form, "Device_Type_ComboBox").SelectedIndex);
             }
         }
+    
+        [Fact]
+        public void About_Shows_Its_Box_And_Exit_Closes_The_Window()
+        {
+            Main_Form_Dlg Form = Form_Driver.Open_Main_Form();
+            Form_Driver.On_Next_Dialogs(Form_Driver.Answer(DialogResult.OK));
+            Form_Driver.Get<ToolStripMenuItem>(Form, "aboutToolStripMenuItem").PerformClick();
+            Assert.Contains("Minor Version Number :  02", Form_Driver.Shown_Dialogs.Last());
+
+            Form_Driver.Get<ToolStripMenuItem>(Form, "exitToolStripMenuItem").PerformClick();
+            Form_Driver.Pump();
+            Assert.True(Form.IsDisposed || !Form.Visible);
+        }
     }
 }

@@ -14,7 +14,12 @@ namespace IDATA_Plus_Monitor.Tests
     {
         public static T Get<T>(object Owner, string Field_Name)
         {
-            return (T)Owner.GetType().GetField(Field_Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
+            Type Owner_Type = Owner.GetType();
+            while (Owner_Type.GetField(Field_Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+            {
+                Owner_Type = Owner_Type.BaseType;
+            }
+            return (T)Owner_Type.GetField(Field_Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
         }
 
         public static Main_Form_Dlg Open_Main_Form()
@@ -23,6 +28,30 @@ namespace IDATA_Plus_Monitor.Tests
             Form.Show();
             Pump();
             return Form;
+        }
+
+        /// <summary>
+        /// Types a value into a grid cell as a user does: selects it, edits and leaves the cell.
+        /// </summary>
+        public static void Edit_Cell(DataGridView Grid, int Column, int Row, object Value)
+        {
+            Grid.CurrentCell = Grid[Column, Row];
+            Grid.BeginEdit(true);
+            if (Grid.EditingControl is DataGridViewComboBoxEditingControl Combo)
+            {
+                Combo.SelectedItem = Value;
+            }
+            else if (Grid.EditingControl != null)
+            {
+                Grid.EditingControl.Text = Convert.ToString(Value);
+            }
+            else
+            {
+                Grid.CurrentCell.Value = Value;
+            }
+            Grid.NotifyCurrentCellDirty(true);
+            Grid.EndEdit();
+            Pump(10);
         }
 
         /// <summary>
@@ -55,6 +84,20 @@ namespace IDATA_Plus_Monitor.Tests
         public static Action<Form> Answer(DialogResult Result)
         {
             return Dialog => Dialog.DialogResult = Result;
+        }
+
+        /// <summary>
+        /// Answers a file dialog by typing the path into its file name box and clicking Open or
+        /// Save (Mono's file dialog).
+        /// </summary>
+        public static Action<Form> Choose_File(string Path)
+        {
+            return Dialog =>
+            {
+                object File_Dialog = Get<object>(Dialog, "owner");
+                Get<ComboBox>(File_Dialog, "fileNameComboBox").Text = Path;
+                Get<Button>(File_Dialog, "openSaveButton").PerformClick();
+            };
         }
 
         private static void On_Dialog_Timer_Tick(object sender, EventArgs e)

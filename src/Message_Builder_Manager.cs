@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 namespace IDATA_Plus_Monitor
 {
@@ -142,11 +143,11 @@ namespace IDATA_Plus_Monitor
                     // example, three messages get "0,1", "0,2" and "1,3" in place of "XX,YY".
                     for (int i = 0; i < Result_List.Count; i++)
                     {
-                        Result_List[i] = Result_List[i].Replace("YY", (i + 1).ToString());
+                        Result_List[i] = new Regex("YY").Replace(Result_List[i], (i + 1).ToString(), 1);
                         if (i == (Result_List.Count - 1))
-                            Result_List[i] = Result_List[i].Replace("XX", "1");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "1", 1);
                         else
-                            Result_List[i] = Result_List[i].Replace("XX", "0");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "0", 1);
                     }
                 }
             }
@@ -353,11 +354,11 @@ namespace IDATA_Plus_Monitor
                     // LastFlag 1, and sequence numbers start at 1.
                     for (int i = 0; i < Result_List.Count; i++)
                     {
-                        Result_List[i] = Result_List[i].Replace("YY", (i + 1).ToString());
+                        Result_List[i] = new Regex("YY").Replace(Result_List[i], (i + 1).ToString(), 1);
                         if (i == (Result_List.Count - 1))
-                            Result_List[i] = Result_List[i].Replace("XX", "1");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "1", 1);
                         else
-                            Result_List[i] = Result_List[i].Replace("XX", "0");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "0", 1);
                     }
                 }
             }
@@ -992,11 +993,11 @@ namespace IDATA_Plus_Monitor
                     // Sequence numbers run from 1, and LastFlag is 1 only on the final message.
                     for (int i = 0; i < Result_List.Count; i++)
                     {
-                        Result_List[i] = Result_List[i].Replace("YY", (i + 1).ToString());
+                        Result_List[i] = new Regex("YY").Replace(Result_List[i], (i + 1).ToString(), 1);
                         if (i == (Result_List.Count - 1))
-                            Result_List[i] = Result_List[i].Replace("XX", "1");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "1", 1);
                         else
-                            Result_List[i] = Result_List[i].Replace("XX", "0");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "0", 1);
                     }
                 }
             }
@@ -1198,11 +1199,11 @@ namespace IDATA_Plus_Monitor
                     // Sequence numbers run from 1, and LastFlag is 1 only on the final message.
                     for (int i = 0; i < Result_List.Count; i++)
                     {
-                        Result_List[i] = Result_List[i].Replace("YY", (i + 1).ToString());
+                        Result_List[i] = new Regex("YY").Replace(Result_List[i], (i + 1).ToString(), 1);
                         if (i == (Result_List.Count - 1))
-                            Result_List[i] = Result_List[i].Replace("XX", "1");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "1", 1);
                         else
-                            Result_List[i] = Result_List[i].Replace("XX", "0");
+                            Result_List[i] = new Regex("XX").Replace(Result_List[i], "0", 1);
                     }
                 }
             }

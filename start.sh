@@ -7,6 +7,14 @@ app=src/bin/Debug/net48
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 # --- stand-ins started here ---
+# The unit's stand-in on the far end of a socat pair whose near end is /dev/ttyUSB9.
+dotnet build stubs/Unit_Stand_In/Unit_Stand_In.csproj -nologo -v q
+gcc -shared -fPIC -o stubs/Unit_Stand_In/Modem_Lines_Shim.so stubs/Unit_Stand_In/Modem_Lines_Shim.c -ldl
+export LD_PRELOAD="$PWD/stubs/Unit_Stand_In/Modem_Lines_Shim.so"
+rm -f /tmp/unit_far_end
+socat pty,raw,echo=0,link=/dev/ttyUSB9 pty,raw,echo=0,link=/tmp/unit_far_end & pids+=($!)
+while [ ! -e /tmp/unit_far_end ]; do sleep 0.1; done
+mono stubs/Unit_Stand_In/bin/Debug/net48/Unit_Stand_In.exe /tmp/unit_far_end & pids+=($!)
 # --- end stand-ins ---
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then

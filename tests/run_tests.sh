@@ -4,6 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/IDATA_Plus_Monitor.Tests/IDATA_Plus_Monitor.Tests.csproj -nologo -v q
 # --- stand-ins built here (one line each) ---
+dotnet build stubs/Unit_Stand_In/Unit_Stand_In.csproj -nologo -v q
+gcc -shared -fPIC -o stubs/Unit_Stand_In/Modem_Lines_Shim.so stubs/Unit_Stand_In/Modem_Lines_Shim.c -ldl && export LD_PRELOAD="$PWD/stubs/Unit_Stand_In/Modem_Lines_Shim.so"
 # --- end stand-ins ---
 export MONO_IOMAP=all
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"

@@ -7,6 +7,11 @@ app=src/bin/Debug/net48
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 # --- stand-ins started here ---
+dotnet build stubs/Profile_Server/Profile_Server.csproj -nologo -v q
+server_port="${PROFILE_SERVER_PORT:-5080}"
+mono stubs/Profile_Server/bin/Debug/net48/Profile_Server.exe "$server_port" & pids+=($!)
+url="http://127.0.0.1:$server_port"
+sed -i -E "s#(Zaltazo_Api_Base_Url\" value=\")[^\"]*#\1$url#; s#(Erm_Auth_Token_Url\" value=\")[^\"]*#\1$url/oauth/token#" "$app/IDATA_Plus_Monitor.exe.config"
 # --- end stand-ins ---
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then

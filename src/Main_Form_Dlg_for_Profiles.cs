@@ -23,6 +23,7 @@ namespace IDATA_Plus_Monitor
         public void Zaltazo_Profiles_PowerUp_Init()
         {
             m_ZaltazoApiClient = new Zaltazo_Api_Manager();
+            m_ZaltazoApiClient.Base_Url = System.Configuration.ConfigurationManager.AppSettings["Zaltazo_Api_Base_Url"] ?? m_ZaltazoApiClient.Base_Url;
             m_ProgressForm = null;
 
             m_BackgroundWorker = new BackgroundWorker();

@@ -4,6 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/IDATA_Plus_Monitor.Tests/IDATA_Plus_Monitor.Tests.csproj -nologo -v q
 # --- stand-ins built here (one line each) ---
+dotnet build stubs/Profile_Server/Profile_Server.csproj -nologo -v q
 # --- end stand-ins ---
 export MONO_IOMAP=all
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"

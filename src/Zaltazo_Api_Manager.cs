@@ -565,6 +565,7 @@ namespace IDATA_Plus_Monitor
             {
                 // Store the subject token as access token
                 m_AccessToken = subject_token;
+                m_RefreshToken = Result_Autentication.Refresh_Token;
 
                 m_RequestHandler.Bearer_Token = subject_token;
 

@@ -15,6 +15,11 @@ rm -f /tmp/unit_far_end
 socat pty,raw,echo=0,link=/dev/ttyUSB9 pty,raw,echo=0,link=/tmp/unit_far_end & pids+=($!)
 while [ ! -e /tmp/unit_far_end ]; do sleep 0.1; done
 mono stubs/Unit_Stand_In/bin/Debug/net48/Unit_Stand_In.exe /tmp/unit_far_end & pids+=($!)
+dotnet build stubs/Profile_Server/Profile_Server.csproj -nologo -v q
+server_port="${PROFILE_SERVER_PORT:-5080}"
+mono stubs/Profile_Server/bin/Debug/net48/Profile_Server.exe "$server_port" & pids+=($!)
+url="http://127.0.0.1:$server_port"
+sed -i -E "s#(Zaltazo_Api_Base_Url\" value=\")[^\"]*#\1$url#; s#(Erm_Auth_Token_Url\" value=\")[^\"]*#\1$url/oauth/token#" "$app/IDATA_Plus_Monitor.exe.config"
 # --- end stand-ins ---
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then

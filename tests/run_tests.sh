@@ -6,6 +6,7 @@ dotnet build tests/IDATA_Plus_Monitor.Tests/IDATA_Plus_Monitor.Tests.csproj -nol
 # --- stand-ins built here (one line each) ---
 dotnet build stubs/Unit_Stand_In/Unit_Stand_In.csproj -nologo -v q
 gcc -shared -fPIC -o stubs/Unit_Stand_In/Modem_Lines_Shim.so stubs/Unit_Stand_In/Modem_Lines_Shim.c -ldl && export LD_PRELOAD="$PWD/stubs/Unit_Stand_In/Modem_Lines_Shim.so"
+dotnet build stubs/Profile_Server/Profile_Server.csproj -nologo -v q
 # --- end stand-ins ---
 export MONO_IOMAP=all
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"

@@ -156,6 +156,9 @@ namespace IDATA_Plus_Monitor
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            // Cancel below sets the old index back, which comes here again: raise nothing for it.
+            if (this.SelectedIndex == _previousIndex)
+                return;
             if (SelectionChanging != null)
             {
                 CancelEventArgs args = new CancelEventArgs();

@@ -123,5 +123,19 @@ namespace IDATA_Plus_Monitor.Tests
             }
             while (DateTime.Now < End);
         }
+
+        /// <summary>
+        /// Ticks or clears a check box cell as a user's click does: the cell's editing value
+        /// changes and the grid is told the cell is dirty, then the edit ends.
+        /// </summary>
+        public static void Check_Cell(DataGridView Grid, int Column, int Row, bool Value)
+        {
+            Grid.CurrentCell = Grid[Column, Row];
+            Grid.BeginEdit(true);
+            ((IDataGridViewEditingCell)Grid.CurrentCell).EditingCellFormattedValue = Value;
+            Grid.NotifyCurrentCellDirty(true);
+            Grid.EndEdit();
+            Pump(10);
+        }
     }
 }

@@ -331,7 +331,8 @@ namespace IDATA_Plus_Monitor
                     Parameters_Grid.Rows.RemoveAt(Parameters_Grid.CurrentCell.RowIndex);
 
                     Int32 Temp_Index = Rules_Params_List_Box.Items.IndexOf(Temp_Parameter_Name);
-                    Rules_Params_List_Box.Items.RemoveAt(Temp_Index);
+                    if (Temp_Index != -1)
+                        Rules_Params_List_Box.Items.RemoveAt(Temp_Index);
 
                     // The grid is disabled once its last row is gone.
                     Parameters_Grid.Enabled = Parameters_Grid.RowCount > 0;

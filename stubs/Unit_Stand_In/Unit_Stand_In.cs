@@ -8,6 +8,8 @@
 //   zaltazo on|off      header of the unit's frames: "DevID,0,Type,..." (on, at start) or "Type,..."
 //   vin <text>          the VIN the unit reports (none at start: a VIN request gets the NCK)
 //   diag <8 hex>        the four diagnostic bytes (00000000 at start)
+//   baud <rate> <port>  the unit talks at <rate> only: a frame that comes while the PC's end of
+//                       the line (<port>) is set to another rate is lost (baud 0: any rate)
 //   event <type> [hex]  sends an event (404-409, 413, 415, 417-430); hex = the records without
 //                       the type byte, which is added where the type has one. 413/418/419 records
 //                       are also kept as the stored fault codes.
@@ -15,6 +17,7 @@
 // sends, but the link ACK, waits for the PC's ACK before the next. Frames are logged on stdout.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
@@ -52,6 +55,8 @@ static class Unit_Stand_In
     static bool Zaltazo = true;
     static int Bin;
     static byte Device_ID;
+    static int Unit_Baud;
+    static string PC_Port;
     static string VIN = "";
     static byte[] Diagnostics = new byte[4];
     static List<byte> Settings;
@@ -144,6 +149,11 @@ static class Unit_Stand_In
                         VIN = Words[1];
                     else if (Words[0] == "diag")
                         Diagnostics = Hex_To_Bytes(Words[1]).ToArray();
+                    else if (Words[0] == "baud")
+                    {
+                        Unit_Baud = int.Parse(Words[1]);
+                        PC_Port = Words.Length > 2 ? Words[2] : null;
+                    }
                     else if (Words[0] == "event")
                         Send_Event(int.Parse(Words[1]), Hex_To_Bytes(Words.Length > 2 ? Words[2].Replace(" ", "") : ""));
                     else
@@ -176,6 +186,11 @@ static class Unit_Stand_In
     /// </summary>
     static void Handle_Frame(List<byte> Frame)
     {
+        if (Unit_Baud != 0 && PC_Line_Rate() != Unit_Baud)
+        {
+            Console.WriteLine("<- frame at another rate: lost");
+            return;
+        }
         if (Frame.Count == 1 && Frame[0] == ACK)
         {
             Console.WriteLine("<- ACK");
@@ -204,6 +219,17 @@ static class Unit_Stand_In
         Awaiting_Ack = false;
         Handle_Command(Type, Data);
         Send_Next();
+    }
+
+    /// <summary>
+    /// The rate the PC has set on its end of the line (a pseudo-terminal keeps it), read by stty.
+    /// </summary>
+    static int PC_Line_Rate()
+    {
+        Process Stty = Process.Start(new ProcessStartInfo("stty", "-F " + PC_Port + " speed") { UseShellExecute = false, RedirectStandardOutput = true });
+        string Rate = Stty.StandardOutput.ReadToEnd();
+        Stty.WaitForExit();
+        return int.Parse(Rate.Trim());
     }
 
     static void Handle_Command(int Type, List<byte> Data)

@@ -123,5 +123,42 @@ namespace IDATA_Plus_Monitor.Tests
             }
             while (DateTime.Now < End);
         }
+
+        /// <summary>
+        /// Pumps the message loop until the condition holds or the time runs out; returns it.
+        /// </summary>
+        public static bool Pump_Until(Func<bool> Condition, int Seconds = 30)
+        {
+            DateTime End = DateTime.Now.AddSeconds(Seconds);
+            while (!Condition() && DateTime.Now < End)
+            {
+                Pump(20);
+            }
+            return Condition();
+        }
+
+        /// <summary>
+        /// Picks the port in the COM combo, clicks Connect and waits until the unit's version
+        /// reply has made the window connected.
+        /// </summary>
+        public static void Connect(Main_Form_Dlg Form, string Port_Name)
+        {
+            Get<ToolStripComboBox>(Form, "ComComboBox").SelectedItem = Port_Name;
+            Until_Next_Box(Get<Button>(Form, "ConnectButton").PerformClick);
+            Pump_Until(() => Get<int>(Form, "Device_Connection_Status") == 1);
+        }
+
+        /// <summary>
+        /// Starts a job by a click, answers its questions in turn and waits for the message box
+        /// that follows them (the one that ends a unit job); returns that box's text.
+        /// </summary>
+        public static string Until_Next_Box(Action Click, params Action<Form>[] Answers)
+        {
+            int Count = Shown_Dialogs.Count + Answers.Length;
+            On_Next_Dialogs(Answers);
+            Click();
+            Pump_Until(() => Shown_Dialogs.Count > Count);
+            return Shown_Dialogs.Count > Count ? Shown_Dialogs[Count] : "";
+        }
     }
 }

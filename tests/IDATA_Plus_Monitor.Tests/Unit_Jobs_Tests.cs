@@ -56,24 +56,47 @@ namespace IDATA_Plus_Monitor.Tests
             File.Delete(Path);
         }
 
-        private static List<string> Rows(DataGridView Grid)
+        /// <summary>
+        /// The grid's rows as text, one cell after another, leaving out one column.
+        /// </summary>
+        private static List<string> Rows(DataGridView Grid, int Left_Out = -1)
         {
-            return Grid.Rows.Cast<DataGridViewRow>().Select(Row => string.Join("|", Row.Cells.Cast<DataGridViewCell>().Select(Cell => Convert.ToString(Cell.Value)))).ToList();
+            return Grid.Rows.Cast<DataGridViewRow>().Select(Row => string.Join("|", Row.Cells.Cast<DataGridViewCell>().Where(Cell => Cell.ColumnIndex != Left_Out).Select(Cell => Convert.ToString(Cell.Value)))).ToList();
         }
 
         /// <summary>
-        /// Right-clicks a row as a user does, picks the menu item, answers its questions and waits
-        /// for the box that ends the job; returns that box's text.
+        /// Right-clicks a row as a user does and returns the named item of the menu that opens.
         /// </summary>
-        private static string Menu(DataGridView Grid, int Row, string Item, params Action<Form>[] Answers)
+        private static ToolStripItem Menu_Item(DataGridView Grid, int Row, string Item)
         {
             Grid.CurrentCell = Grid.Rows[Row].Cells.Cast<DataGridViewCell>().First(Cell => Cell.Visible);
             Grid.ContextMenuStrip.Show(Grid, 5, 5);
-            ToolStripItem Menu_Item = Grid.ContextMenuStrip.Items[Item];
+            return Grid.ContextMenuStrip.Items[Item];
+        }
+
+        /// <summary>
+        /// Picks a menu item on a row, answers Yes to its question and waits for the box that
+        /// ends the job; returns that box's text.
+        /// </summary>
+        private static string Menu(DataGridView Grid, int Row, string Item)
+        {
+            ToolStripItem Menu_Item = Unit_Jobs_Tests.Menu_Item(Grid, Row, Item);
             Assert.True(Menu_Item.Enabled);
-            string Text = Form_Driver.Until_Next_Box(Menu_Item.PerformClick, Answers);
+            bool Asks = Item.StartsWith("Remove") || Item.StartsWith("Delete");
+            string Text = Form_Driver.Until_Next_Box(Menu_Item.PerformClick, Asks ? new[] { Form_Driver.Answer(DialogResult.Yes) } : new Action<Form>[0]);
             Grid.ContextMenuStrip.Close();
             return Text;
+        }
+
+        /// <summary>
+        /// Clicks the tab of the page that holds the control.
+        /// </summary>
+        private static void Show_Page_Of(Control Control)
+        {
+            Control Page = Control;
+            while (!(Page is TabPage))
+                Page = Page.Parent;
+            ((TabControl)Page.Parent).SelectedTab = (TabPage)Page;
         }
 
         private static string Click(Main_Form_Dlg Form, string Button_Name)
@@ -81,40 +104,71 @@ namespace IDATA_Plus_Monitor.Tests
             return Form_Driver.Until_Next_Box(Form_Driver.Get<Button>(Form, Button_Name).PerformClick);
         }
 
-        [Fact]
-        public void Parameters_Go_To_The_Unit_And_Come_Back()
+        [Theory]
+        [InlineData("Parameters_Grid", 0, "Send_Params_Button", "Load_Parameters_Button", "Param", "Params", "Parameters", "Parameter/s", "Parameters")]
+        [InlineData("Rules_Grid", 1, "Send_Rules_Button", "Load_Rules_Button", "Rule", "Rules", "Rules", "Rule/s", "Rules")]
+        [InlineData("Histogram_Grid", 1, "Send_Histograms_Button", "Load_Histograms_Button", "Histogram", "Histograms", "Histograms", "Histogram/s", "Histograms")]
+        [InlineData("Commands_To_Send_Grid", 1, "Send_Commands_Button", "Load_Commands_Button", "CMD", "CMDs", "CMDs", "Periodic Commands To Send On CAN", "Periodic Commands To Send On CAN")]
+        public void List_Goes_To_The_Unit_And_Comes_Back(string Grid_Name, int Name_Column, string Send_Button, string Load_Button, string One, string All, string Delete_All, string Deleted_Text, string Text)
         {
-            const string Deleted = "Succsessfully Finished To Delete Parameter/s.", Sent = "Succsessfully Finished To Send Parameters.";
-            const string Loaded = "Succsessfully Finished To Load Parameters From Device.", None = "Have No Parameters Stored In Device.";
+            string Deleted = "Succsessfully Finished To Delete " + Deleted_Text + ".", Sent = "Succsessfully Finished To Send " + Text + ".";
+            string Loaded = "Succsessfully Finished To Load " + Text + " From Device.", None = "Have No " + Text + " Stored In Device.";
             using (Main_Form_Dlg Form = Form_Driver.Open_Main_Form())
             {
                 Open_Settings(Form);
                 Form_Driver.Connect(Form, Line.Port_Name);
-                DataGridView Grid = Form_Driver.Get<DataGridView>(Form, "Parameters_Grid");
-                List<string> Rows_Sent = Rows(Grid);
-                Action<Form> Yes = Form_Driver.Answer(DialogResult.Yes);
+                DataGridView Grid = Form_Driver.Get<DataGridView>(Form, Grid_Name);
+                Show_Page_Of(Grid);
+                List<string> Rows_Sent = Rows(Grid, Name_Column);
 
-                Assert.Equal(Sent, Click(Form, "Send_Params_Button"));
-                Form_Driver.Edit_Cell(Grid, 6, 0, "8");
-                Assert.Equal(Loaded, Click(Form, "Load_Parameters_Button"));
-                Assert.Equal(Rows_Sent, Rows(Grid));
-
-                Assert.Equal(Deleted, Menu(Grid, 0, "Remove_Param_From_Device", Yes));
-                Assert.Equal(None, Menu(Grid, 0, "Load_Param_From_Device"));
-                Assert.Equal(Sent, Menu(Grid, 0, "Send_Param_To_Device"));
-                Form_Driver.Edit_Cell(Grid, 6, 0, "8");
-                Assert.Equal(Loaded, Menu(Grid, 0, "Load_Param_From_Device"));
-                Assert.Equal(Rows_Sent, Rows(Grid));
-
-                Assert.Equal(Deleted, Menu(Grid, 1, "Remove_Param_From_List_And_Device", Yes));
-                Assert.Equal(Loaded, Menu(Grid, 0, "Load_All_Params_From_Device"));
-                Assert.Equal(Rows_Sent.Take(1), Rows(Grid));
-                Assert.Equal(Deleted, Menu(Grid, 0, "Delete_All_Parameters_In_Device", Yes));
-                Assert.Equal(None, Click(Form, "Load_Parameters_Button"));
-                Assert.Equal(Sent, Click(Form, "Send_Params_Button"));
-                Assert.Equal(Deleted, Menu(Grid, 0, "Delete_All_Parameters_In_Device_And_Application", Yes));
+                Assert.Equal(Sent, Click(Form, Send_Button));
+                Form_Driver.On_Next_Dialogs(Form_Driver.Answer(DialogResult.Yes));
+                Menu_Item(Grid, 0, "Delete_All_" + Delete_All + "_Local_Only").PerformClick();
                 Assert.Empty(Grid.Rows);
-                Assert.Equal(None, Click(Form, "Load_Parameters_Button"));
+                Assert.Equal(Loaded, Click(Form, Load_Button));
+                Assert.Equal(Rows_Sent, Rows(Grid, Name_Column));
+
+                Assert.Equal(Deleted, Menu(Grid, 0, "Remove_" + One + "_From_Device"));
+                Assert.Equal(None, Menu(Grid, 0, "Load_" + One + "_From_Device"));
+                Assert.Equal(Sent, Menu(Grid, 0, "Send_" + One + "_To_Device"));
+                Assert.Equal(Loaded, Menu(Grid, 0, "Load_" + One + "_From_Device"));
+                Assert.Equal(Deleted, Menu(Grid, 1, "Remove_" + One + "_From_List_And_Device"));
+                Assert.Equal(Loaded, Menu(Grid, 0, "Load_All_" + All + "_From_Device"));
+                Assert.Single(Grid.Rows);
+
+                Assert.Equal(Deleted, Menu(Grid, 0, "Delete_All_" + Delete_All + "_In_Device"));
+                Assert.Equal(None, Click(Form, Load_Button));
+                Assert.Equal(Sent, Menu(Grid, 0, "Send_All_" + All + "_To_Device"));
+                Assert.Equal(Deleted, Menu(Grid, 0, "Delete_All_" + Delete_All + "_In_Device_And_Application"));
+                Assert.Empty(Grid.Rows);
+                Assert.Equal(None, Click(Form, Load_Button));
+            }
+        }
+
+        [Fact]
+        public void Global_Settings_Go_To_The_Unit_And_Come_Back()
+        {
+            using (Main_Form_Dlg Form = Form_Driver.Open_Main_Form())
+            {
+                Form_Driver.Connect(Form, Line.Port_Name);
+                Global_Settings_Grid_User_Ctrl Settings = Form_Driver.Get<Global_Settings_Grid_User_Ctrl>(Form, "Device_Global_Settings_Grid");
+                DataGridView Grid = Form_Driver.Get<DataGridView>(Settings, "Settings_Grid");
+                int Device_ID_Row = Grid.Rows.Cast<DataGridViewRow>().First(Row => ((Global_Settings_GUI_Parameter)Row.Tag).Parameter_ID == APP_CONST.Param__Device_ID.Parameter_ID).Index;
+                int Value_Column = Grid.Columns["Column_Param_Value"].Index;
+                Show_Page_Of(Settings);
+
+                Form_Driver.Edit_Cell(Grid, Value_Column, Device_ID_Row, "42");
+                List<string> Rows_Sent = Rows(Grid);
+                Assert.Equal("Succsessfully Finished To Send Global Parameters.", Click(Form, "Send_Global_Parameters"));
+                Form_Driver.Edit_Cell(Grid, Value_Column, Device_ID_Row, "7");
+                Assert.Equal("Succsessfully Finished To Load Global Parameters From Device.", Click(Form, "Load_Global_Parameters"));
+                Assert.Equal(Rows_Sent, Rows(Grid));
+                Assert.Equal(42, Settings.Get_Numeric_Byte_Value(APP_CONST.Param__Device_ID));
+
+                Assert.Equal("Succsessfully Finished To Set Global Parameters To There Defaults.", Form_Driver.Until_Next_Box(Form_Driver.Get<Button>(Form, "Set_Globals_Params_To_Defult").PerformClick, Form_Driver.Answer(DialogResult.Yes)));
+                Click(Form, "Load_Global_Parameters");
+                Assert.NotEqual(42, Settings.Get_Numeric_Byte_Value(APP_CONST.Param__Device_ID));
+                Assert.Equal("Succsessfully Finished To Preform Reset To Device.", Click(Form, "Do_Reset_Button"));
             }
         }
 
@@ -131,7 +185,7 @@ namespace IDATA_Plus_Monitor.Tests
 
                 // A bit count of 0 makes the row invalid, so its name leaves the rules' list.
                 Form_Driver.Edit_Cell(Grid, 6, 0, "0");
-                Assert.Equal("Succsessfully Finished To Delete Parameter/s.", Menu(Grid, 0, "Remove_Param_From_List_And_Device", Form_Driver.Answer(DialogResult.Yes)));
+                Assert.Equal("Succsessfully Finished To Delete Parameter/s.", Menu(Grid, 0, "Remove_Param_From_List_And_Device"));
                 Click(Form, "Load_Parameters_Button");
                 Assert.Equal(Rows_Sent.Skip(1), Rows(Grid));
             }

@@ -249,7 +249,7 @@ static class Unit_Stand_In
                 break;
             case 303:
             case 503:
-                Reply(410, Settings ?? new List<byte>(new byte[Type == 503 ? 44 : 52]), 1, 1);
+                Reply(410, Stored_Settings(Type == 503), 1, 1);
                 break;
             case 304:
             case 504:
@@ -287,14 +287,32 @@ static class Unit_Stand_In
                 break;
             case 312:
             case 513:
+                // The new ID goes into the settings block too (Device_ID at 16 IData, 26 FD).
                 Device_ID = Data[0];
+                Stored_Settings(Type == 513)[Type == 513 ? 26 : 16] = Data[0];
+                Special(true);
+                break;
+            case 512:
+                // FD keep-alive interval and expiry: the last two bytes of the settings block.
+                Stored_Settings(true)[42] = Data[0];
+                Stored_Settings(true)[43] = Data[1];
                 Special(true);
                 break;
             default:
-                // 307/507 dashboard, 311/512 keep-alive, 511 ignition-off processing
+                // 307/507 dashboard, 311 keep-alive, 511 ignition-off processing
                 Special(true);
                 break;
         }
+    }
+
+    /// <summary>
+    /// The global settings block (44 bytes FD, 52 IData): zeros until the PC sends one.
+    /// </summary>
+    static List<byte> Stored_Settings(bool Is_FD)
+    {
+        if (Settings == null || Settings.Count != (Is_FD ? 44 : 52))
+            Settings = new List<byte>(new byte[Is_FD ? 44 : 52]);
+        return Settings;
     }
 
     static void Can_Engine(bool Is_FD, List<byte> Data)

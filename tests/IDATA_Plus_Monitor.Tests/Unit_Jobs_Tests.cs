@@ -172,6 +172,65 @@ namespace IDATA_Plus_Monitor.Tests
             }
         }
 
+        /// <summary>
+        /// Waits until the stand-in has logged the line, e.g. "<- 511 00-00-0E-10" for a command
+        /// it took.
+        /// </summary>
+        private bool Stand_In_Got(string Log_Line)
+        {
+            return Form_Driver.Pump_Until(() => { lock (Line.Stand_In_Log) return Line.Stand_In_Log.Contains(Log_Line); }, 5);
+        }
+
+        [Fact]
+        public void Unit_Commands_Of_An_FD_Unit_Are_Taken()
+        {
+            using (Main_Form_Dlg Form = Form_Driver.Open_Main_Form())
+            {
+                Form_Driver.Get<CancelableComboBox>(Form, "Device_Type_ComboBox").SelectedIndex = 1;
+                Form_Driver.Connect(Form, Line.Port_Name);
+                Show_Page_Of(Form_Driver.Get<Button>(Form, "Start_Dash_Board_Button"));
+
+                Form_Driver.Get<NumericUpDown>(Form, "DashBoard_Report_Total_Time").Value = 600;
+                Form_Driver.Get<NumericUpDown>(Form, "DashBoard_Report_Time_Diff").Value = 10;
+                Assert.Equal("Succsessfully Send Start Dashboard Command.", Click(Form, "Start_Dash_Board_Button"));
+                Assert.True(Stand_In_Got("<- 507 02-58-00-0A"));
+                Form_Driver.Get<NumericUpDown>(Form, "FD_Total_Time_To_Process_CAN_While_Ignition_Off_Numeric").Value = 3600;
+                Assert.Equal("Succsessfully Send Start Process CAN While Ignition Is Off Command.", Click(Form, "FD_Start_Process_CAN_While_Ign_Off_Button"));
+                Assert.True(Stand_In_Got("<- 511 00-00-0E-10"));
+
+                // The new device ID and the keep-alive times go into the unit's settings.
+                NumericUpDown Interval = Form_Driver.Get<NumericUpDown>(Form, "Special_Keep_Alive_Time_Interval_Numeric");
+                Form_Driver.Get<NumericUpDown>(Form, "New_Device_ID_To_Set_Numeric").Value = 77;
+                Assert.Equal("Succsessfully Set New Device ID In Device.", Click(Form, "Set_New_Device_ID_Button"));
+                Interval.Value = 9;
+                Assert.Equal("Succsessfully Send Start Special Keep Alive Command.", Click(Form, "Start_Special_Keep_Alive_Button"));
+                Interval.Value = 1;
+                Click(Form, "Load_Global_Parameters");
+                Assert.Equal(77, Form_Driver.Get<Global_Settings_Grid_User_Ctrl>(Form, "Device_Global_Settings_Grid").Get_Numeric_Byte_Value(APP_CONST.Param__Device_ID));
+                Assert.Equal(9, Interval.Value);
+
+                Show_Page_Of(Form_Driver.Get<Button>(Form, "Command_To_Send_Start_Sending_Button"));
+                Form_Driver.Get<NumericUpDown>(Form, "Command_To_Send_Arb_ID_Numeric").Value = 0x7DF;
+                Form_Driver.Get<NumericUpDown>(Form, "Command_To_Send_Length_Numeric").Value = 1;
+                Form_Driver.Get<NumericUpDown>(Form, "Command_To_Send_Byte_1_Numeric").Value = 0x3C;
+                Assert.Equal("Succsessfully Send Command To Start Transsmit Messages On Canbus.", Click(Form, "Command_To_Send_Start_Sending_Button"));
+                Assert.True(Stand_In_Got("<- 510 00-00-00-07-DF-01-3C-00-00-00-00-00-00-00-00-01-00-01-E5"));
+            }
+        }
+
+        [Fact]
+        public void Connect_With_Nothing_On_The_Line_Ends_With_No_Answer()
+        {
+            using (Unit_Line_Fixture Silent_Line = new Unit_Line_Fixture())
+            using (Main_Form_Dlg Form = Form_Driver.Open_Main_Form())
+            {
+                Form_Driver.Get<ToolStripComboBox>(Form, "ComComboBox").SelectedItem = Silent_Line.Port_Name;
+                Assert.Equal("No Respone From Unit Please Try To Reconnect", Click(Form, "ConnectButton"));
+                Assert.Equal("The Device Is Disconnected", Form_Driver.Get<ToolStripStatusLabel>(Form, "Status_Label").Text);
+                Assert.True(Form_Driver.Get<Button>(Form, "ConnectButton").Enabled);
+            }
+        }
+
         [Fact]
         public void An_Invalid_Parameter_Row_Is_Removed_From_List_And_Unit()
         {

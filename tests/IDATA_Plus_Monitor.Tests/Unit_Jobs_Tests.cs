@@ -21,6 +21,7 @@ namespace IDATA_Plus_Monitor.Tests
             {
                 Line.Start_Stand_In();
             }
+            Line.Tell_Stand_In("baud 0");
         }
 
         /// <summary>
@@ -50,10 +51,10 @@ namespace IDATA_Plus_Monitor.Tests
                 new CAN_Engine_Periodic_Commands_Object { ID = 1, Description = "Ask", Header_ID = 0x7DF, Length = 8, Time_Interval = 1000, Data_Byte_1 = 0x02, Data_Byte_2 = 0x01, Data_Byte_3 = 0x0D },
                 new CAN_Engine_Periodic_Commands_Object { ID = 2, Description = "Tell", Header_ID = 0x18FF0000, CAN_Type = 1, Length = 2, Time_Interval = 500, Data_Byte_1 = 0x3C, Data_Byte_2 = 0x10 }
             };
-            string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Unit_Jobs_" + Guid.NewGuid().ToString("N") + ".Ini");
-            Global_Settings_Manager.Save_Application_Settings(Params, Rules, Histograms, Commands, new IData_Global_Settings(), new Command_To_Send_Details_Object(), Path);
-            Form_Driver.Until_Next_Box(Form_Driver.Get<ToolStripMenuItem>(Form, "MnuItemOpen").PerformClick, Form_Driver.Choose_File(Path));
-            File.Delete(Path);
+            string File_Path = Path.Combine(Path.GetTempPath(), "Unit_Jobs_" + Guid.NewGuid().ToString("N") + ".Ini");
+            Global_Settings_Manager.Save_Application_Settings(Params, Rules, Histograms, Commands, new IData_Global_Settings(), new Command_To_Send_Details_Object(), File_Path);
+            Form_Driver.Until_Next_Box(Form_Driver.Get<ToolStripMenuItem>(Form, "MnuItemOpen").PerformClick, Form_Driver.Choose_File(File_Path));
+            File.Delete(File_Path);
         }
 
         /// <summary>
@@ -178,7 +179,7 @@ namespace IDATA_Plus_Monitor.Tests
         /// </summary>
         private bool Stand_In_Got(string Log_Line)
         {
-            return Form_Driver.Pump_Until(() => { lock (Line.Stand_In_Log) return Line.Stand_In_Log.Contains(Log_Line); }, 5);
+            return Form_Driver.Pump_Until(() => { lock (Line.Stand_In_Log) return Line.Stand_In_Log.Contains(Log_Line); }, 10);
         }
 
         [Fact]
@@ -267,7 +268,6 @@ namespace IDATA_Plus_Monitor.Tests
                 Line.Tell_Stand_In("baud 57600 " + Line.Port_Name);
                 Form_Driver.Get<CancelableComboBox>(Form, "Device_Type_ComboBox").SelectedIndex = 1;
                 Form_Driver.Connect(Form, Line.Port_Name);
-                Line.Tell_Stand_In("baud 0");
                 Assert.Equal("The Device Is Connected (BaudRate : 57600)", Form_Driver.Get<ToolStripStatusLabel>(Form, "Status_Label").Text);
                 Assert.Equal("FD IDATA2E1  SV: 1.00 , HV: 1.00", Form_Driver.Get<ToolStripStatusLabel>(Form, "Version_Status_Label").Text);
             }

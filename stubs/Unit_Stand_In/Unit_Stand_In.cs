@@ -8,6 +8,8 @@
 //   zaltazo on|off      header of the unit's frames: "DevID,0,Type,..." (on, at start) or "Type,..."
 //   vin <text>          the VIN the unit reports (none at start: a VIN request gets the NCK)
 //   diag <8 hex>        the four diagnostic bytes (00000000 at start)
+//   baud <rate> <port>  the unit talks at <rate> only: a frame that comes while the PC's end of
+//                       the line (<port>) is set to another rate is lost (baud 0: any rate)
 //   event <type> [hex]  sends an event (404-409, 413, 415, 417-430); hex = the records without
 //                       the type byte, which is added where the type has one. 413/418/419 records
 //                       are also kept as the stored fault codes.
@@ -15,6 +17,7 @@
 // sends, but the link ACK, waits for the PC's ACK before the next. Frames are logged on stdout.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
@@ -52,6 +55,8 @@ static class Unit_Stand_In
     static bool Zaltazo = true;
     static int Bin;
     static byte Device_ID;
+    static int Unit_Baud;
+    static string PC_Port;
     static string VIN = "";
     static byte[] Diagnostics = new byte[4];
     static List<byte> Settings;
@@ -144,6 +149,11 @@ static class Unit_Stand_In
                         VIN = Words[1];
                     else if (Words[0] == "diag")
                         Diagnostics = Hex_To_Bytes(Words[1]).ToArray();
+                    else if (Words[0] == "baud")
+                    {
+                        Unit_Baud = int.Parse(Words[1]);
+                        PC_Port = Words.Length > 2 ? Words[2] : null;
+                    }
                     else if (Words[0] == "event")
                         Send_Event(int.Parse(Words[1]), Hex_To_Bytes(Words.Length > 2 ? Words[2].Replace(" ", "") : ""));
                     else
@@ -176,6 +186,11 @@ static class Unit_Stand_In
     /// </summary>
     static void Handle_Frame(List<byte> Frame)
     {
+        if (Unit_Baud != 0 && PC_Line_Rate() != Unit_Baud)
+        {
+            Console.WriteLine("<- frame at another rate: lost");
+            return;
+        }
         if (Frame.Count == 1 && Frame[0] == ACK)
         {
             Console.WriteLine("<- ACK");
@@ -206,6 +221,17 @@ static class Unit_Stand_In
         Send_Next();
     }
 
+    /// <summary>
+    /// The rate the PC has set on its end of the line (a pseudo-terminal keeps it), read by stty.
+    /// </summary>
+    static int PC_Line_Rate()
+    {
+        Process Stty = Process.Start(new ProcessStartInfo("stty", "-F " + PC_Port + " speed") { UseShellExecute = false, RedirectStandardOutput = true });
+        string Rate = Stty.StandardOutput.ReadToEnd();
+        Stty.WaitForExit();
+        return int.Parse(Rate.Trim());
+    }
+
     static void Handle_Command(int Type, List<byte> Data)
     {
         switch (Type)
@@ -223,7 +249,7 @@ static class Unit_Stand_In
                 break;
             case 303:
             case 503:
-                Reply(410, Settings ?? new List<byte>(new byte[Type == 503 ? 44 : 52]), 1, 1);
+                Reply(410, Stored_Settings(Type == 503), 1, 1);
                 break;
             case 304:
             case 504:
@@ -261,14 +287,32 @@ static class Unit_Stand_In
                 break;
             case 312:
             case 513:
+                // The new ID goes into the settings block too (Device_ID at 16 IData, 26 FD).
                 Device_ID = Data[0];
+                Stored_Settings(Type == 513)[Type == 513 ? 26 : 16] = Data[0];
+                Special(true);
+                break;
+            case 512:
+                // FD keep-alive interval and expiry: the last two bytes of the settings block.
+                Stored_Settings(true)[42] = Data[0];
+                Stored_Settings(true)[43] = Data[1];
                 Special(true);
                 break;
             default:
-                // 307/507 dashboard, 311/512 keep-alive, 511 ignition-off processing
+                // 307/507 dashboard, 311 keep-alive, 511 ignition-off processing
                 Special(true);
                 break;
         }
+    }
+
+    /// <summary>
+    /// The global settings block (44 bytes FD, 52 IData): zeros until the PC sends one.
+    /// </summary>
+    static List<byte> Stored_Settings(bool Is_FD)
+    {
+        if (Settings == null || Settings.Count != (Is_FD ? 44 : 52))
+            Settings = new List<byte>(new byte[Is_FD ? 44 : 52]);
+        return Settings;
     }
 
     static void Can_Engine(bool Is_FD, List<byte> Data)

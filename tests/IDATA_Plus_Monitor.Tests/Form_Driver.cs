@@ -108,6 +108,9 @@ namespace IDATA_Plus_Monitor.Tests
                 {
                     FieldInfo Message = Dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Shown_Dialogs.Add(Message != null ? (string)Message.GetValue(Dialog) : Dialog.Text);
+                    // Mono's finalizer of a dialog the program never disposes lays out the dialog's
+                    // owner, disposed long before, and that breaks the test run at its end.
+                    GC.SuppressFinalize(Dialog);
                     (Dialog_Handlers.Count > 0 ? Dialog_Handlers.Dequeue() : Answer(DialogResult.OK))(Dialog);
                 }
             }
@@ -122,6 +125,16 @@ namespace IDATA_Plus_Monitor.Tests
                 System.Threading.Thread.Sleep(5);
             }
             while (DateTime.Now < End);
+        }
+
+        /// <summary>
+        /// Raises an event a control offers no public way to raise (a grid cell double-click, a
+        /// list box double-click, a key release) through the control's own protected On... method.
+        /// </summary>
+        public static void Raise(Control Target, string On_Method, EventArgs Args)
+        {
+            Target.GetType().GetMethod(On_Method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { Args.GetType() }, null).Invoke(Target, new object[] { Args });
+            Pump(10);
         }
     }
 }

@@ -673,9 +673,10 @@ namespace IDATA_Plus_Monitor
                     List<CAN_Engine_Rule_Object> Added_Rule_List = new List<CAN_Engine_Rule_Object>();
                     CAN_Engine_Rule_Object Rule_Object = new CAN_Engine_Rule_Object();
 
-                    // The new rule ID is the row count plus 1, so IDs follow grid position at the
-                    // time of adding.
+                    // The new rule ID is the row count plus 1, or the next ID after it that no row
+                    // holds, so a rule added after a removal does not replace a listed one.
                     Rule_Object.Rule_ID = (UInt16)(Rules_Grid.RowCount + 1);
+                    while (Get_Rule_Row_Index(Rule_Object.Rule_ID) != -1) Rule_Object.Rule_ID++;
                     Rule_Object.Rule_Name = "Unknown Rule Name";
                     // A new rule gets event IDs 0, a debounce time of 1 and a placeholder name.
                     Rule_Object.Event_ID_When_Rule_Become_True = 0;

@@ -676,7 +676,10 @@ namespace IDATA_Plus_Monitor
                     // The new rule ID is the row count plus 1, or the next ID after it that no row
                     // holds, so a rule added after a removal does not replace a listed one.
                     Rule_Object.Rule_ID = (UInt16)(Rules_Grid.RowCount + 1);
-                    while (Get_Rule_Row_Index(Rule_Object.Rule_ID) != -1) Rule_Object.Rule_ID++;
+                    while (Get_Rule_Row_Index(Rule_Object.Rule_ID) != -1)
+                    {
+                        Rule_Object.Rule_ID++;
+                    }
                     Rule_Object.Rule_Name = "Unknown Rule Name";
                     // A new rule gets event IDs 0, a debounce time of 1 and a placeholder name.
                     Rule_Object.Event_ID_When_Rule_Become_True = 0;

@@ -102,6 +102,8 @@ namespace IDATA_Plus_Monitor.Tests
 
         private static void On_Dialog_Timer_Tick(object sender, EventArgs e)
         {
+            // A file dialog shows the same form each time, so a closed one can be answered again.
+            Handled_Dialogs.RemoveWhere(Dialog => !Dialog.Visible);
             foreach (Form Dialog in new List<Form>(Application.OpenForms.Cast<Form>()))
             {
                 if (Dialog.Modal && Dialog.Visible && Handled_Dialogs.Add(Dialog))
@@ -122,6 +124,21 @@ namespace IDATA_Plus_Monitor.Tests
                 System.Threading.Thread.Sleep(5);
             }
             while (DateTime.Now < End);
+        }
+
+        /// <summary>
+        /// Brings to the front the tab pages that hold a control, as a user does before clicking it.
+        /// </summary>
+        public static void Show_Page_Of(Control Item)
+        {
+            for (Control Parent = Item.Parent; Parent != null; Parent = Parent.Parent)
+            {
+                if (Parent is TabPage Page)
+                {
+                    ((TabControl)Page.Parent).SelectedTab = Page;
+                }
+            }
+            Pump(10);
         }
     }
 }

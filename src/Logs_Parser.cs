@@ -55,7 +55,7 @@ namespace IDATA_Plus_Monitor
                 else
                 {
                     // Regx for text data [TAB]
-                    sTemp = Get_Match_Data_According_To_RegX(Original_Data, @"\t(\|\d{8},[\t]+)\t");
+                    sTemp = Get_Match_Data_According_To_RegX(Original_Data, @"\t(\|\d{8},[^\t]+)\t");
                     if (sTemp != null && sTemp != "")
                     {
                         Data_List = Parse_Text_Data(sTemp);
@@ -239,7 +239,7 @@ namespace IDATA_Plus_Monitor
             return null;
         }
 
-        // Parse text data |30346068,\t\t\t style
+        // Parse text data |30346068,"..." style
         private List<byte> Parse_Text_Data(string Original_Data)
         {
             if (Original_Data != null && Original_Data != "")
@@ -344,6 +344,7 @@ namespace IDATA_Plus_Monitor
                     MessageType == 408 ||
                     MessageType == 409 ||
                     MessageType == 413 ||
+                    MessageType == 417 || MessageType == 420 || MessageType == 421 || MessageType == 425 ||
                     MessageType == 418 ||
                     MessageType == 419 ||
                     MessageType == 426 ||

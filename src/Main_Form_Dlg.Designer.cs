@@ -40,7 +40,7 @@ namespace IDATA_Plus_Monitor {
                         Event_Tm_Date = Events_Log_File_Parser.Get_Event_Real_Date_And_Time(Log_Line, IS_ZALTAZO());
                         try {
                             if (Event_Id == 404) {
-                                int Curr_Pos = 1;
+                                int Curr_Pos = 0;
                                 Rule_Result_Struct Curr_Rule = new Rule_Result_Struct();
                                 while (Curr_Pos < Event_Params_List.Count) {
                                     Curr_Rule.Rule_ID = Global_Functions.Get_UINT16(Event_Params_List, ref Curr_Pos);
@@ -76,7 +76,7 @@ namespace IDATA_Plus_Monitor {
                                 }
                             } else if (Event_Id == 405 || Event_Id == 406 || Event_Id == 407 || Event_Id == 415) {
                                 Param_Result_Struct Cur_Param = new Param_Result_Struct();
-                                int Curr_Pos = 1;
+                                int Curr_Pos = 0;
                                 while (Curr_Pos < Event_Params_List.Count) {
                                     Cur_Param.Param_ID = Global_Functions.Get_UINT16(Event_Params_List, ref Curr_Pos);
                                     Cur_Param.Param_Type = Global_Functions.Get_BYTE(Event_Params_List, ref Curr_Pos);
@@ -119,7 +119,7 @@ namespace IDATA_Plus_Monitor {
                                     Last_Added_Row.DefaultCellStyle.ForeColor = Global_Functions.Get_Parameter_Row_Color_According_To_Message_Type(Event_Id);
                                 }
                             } else if (Event_Id == 426) {
-                                int Curr_Pos = 1;
+                                int Curr_Pos = 0;
                                 while (Curr_Pos < Event_Params_List.Count) {
                                     UInt16 Event_Id1 = Global_Functions.Get_UINT16(Event_Params_List, ref Curr_Pos);
                                     UInt32 Event_Id2 = Global_Functions.Get_UINT32(Event_Params_List, ref Curr_Pos);
@@ -158,7 +158,7 @@ namespace IDATA_Plus_Monitor {
                                     Last_Added_Row.DefaultCellStyle.ForeColor = Global_Functions.Get_Parameter_Row_Color_According_To_Message_Type(426);
                                 }
                             } else if (Event_Id == 427) {
-                                int Curr_Pos = 1;
+                                int Curr_Pos = 0;
                                 while (Curr_Pos < Event_Params_List.Count) {
                                     UInt16 Event_Id1 = Global_Functions.Get_UINT16(Event_Params_List, ref Curr_Pos);
                                     UInt32 Event_Id2 = Global_Functions.Get_UINT32(Event_Params_List, ref Curr_Pos);
@@ -214,7 +214,7 @@ namespace IDATA_Plus_Monitor {
                                 Simple_Events_Grid.CurrentCell = Simple_Events_Grid.Rows[New_Row.Index].Cells[0];
                             } else if (Event_Id == 408 ||
                                        Event_Id == 409) {
-                                int Curr_Pos = 1;
+                                int Curr_Pos = 0;
                                 while (Curr_Pos < Event_Params_List.Count) {
                                     HistogramDetails New_Histogram = new HistogramDetails();
                                     New_Histogram.Histogram_ID = Global_Functions.Get_UINT16(Event_Params_List, ref Curr_Pos);

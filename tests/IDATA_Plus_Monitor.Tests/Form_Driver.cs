@@ -102,6 +102,8 @@ namespace IDATA_Plus_Monitor.Tests
 
         private static void On_Dialog_Timer_Tick(object sender, EventArgs e)
         {
+            // A file dialog shows the same form each time it is opened.
+            Handled_Dialogs.RemoveWhere(Dialog => !Dialog.Visible);
             foreach (Form Dialog in new List<Form>(Application.OpenForms.Cast<Form>()))
             {
                 if (Dialog.Modal && Dialog.Visible && Handled_Dialogs.Add(Dialog))
@@ -122,6 +124,59 @@ namespace IDATA_Plus_Monitor.Tests
                 System.Threading.Thread.Sleep(5);
             }
             while (DateTime.Now < End);
+        }
+
+        /// <summary>
+        /// Pumps the message loop until Condition holds or Seconds pass; returns Condition.
+        /// </summary>
+        public static bool Pump_Until(Func<bool> Condition, int Seconds = 30)
+        {
+            DateTime End = DateTime.Now.AddSeconds(Seconds);
+            while (!Condition() && DateTime.Now < End)
+            {
+                Pump(20);
+            }
+            return Condition();
+        }
+
+        /// <summary>
+        /// Does User_Action and pumps until the next dialog has been shown and answered; returns
+        /// its text, or null when none came.
+        /// </summary>
+        public static string Next_Dialog(Action User_Action)
+        {
+            On_Next_Dialogs();
+            int Count = Shown_Dialogs.Count;
+            User_Action();
+            Pump_Until(() => Shown_Dialogs.Count > Count);
+            Pump(100);
+            return Shown_Dialogs.Count > Count ? Shown_Dialogs[Count] : null;
+        }
+
+        /// <summary>
+        /// Clicks a button as a user does: first brings up the tab pages it sits on.
+        /// </summary>
+        public static void Click(Button Target)
+        {
+            for (Control Parent = Target.Parent; Parent != null; Parent = Parent.Parent)
+            {
+                if (Parent is TabPage Page)
+                {
+                    ((TabControl)Page.Parent).SelectedTab = Page;
+                }
+            }
+            Pump(10);
+            Target.PerformClick();
+        }
+
+        /// <summary>
+        /// Picks the port in the COM combo and clicks Connect; returns the text the window shows
+        /// once the unit has answered ("The Device Is Connected").
+        /// </summary>
+        public static string Connect(Main_Form_Dlg Form, string Port_Name)
+        {
+            Get<ToolStripComboBox>(Form, "ComComboBox").SelectedItem = Port_Name;
+            return Next_Dialog(() => Click(Get<Button>(Form, "ConnectButton")));
         }
     }
 }

@@ -454,7 +454,7 @@ static class Unit_Stand_In
             Sum += Block[i];
         int Block_ID = Block[1] << 8 | Block[2];
         bool Is_Valid = Block_ID == Requested_Block && (byte)Sum == Block[Block.Count - 2] && Block[Block.Count - 1] == 0x7D;
-        Console.WriteLine("<- block " + Block_ID.ToString("X4") + (Is_Valid ? " ok" : " bad"));
+        Console.WriteLine("<- block " + Block_ID.ToString("X4") + (Is_Valid ? " ok, " + (Block.Count - 6) + " bytes" : " bad"));
         if (!Is_Valid)
             Request_Block(Requested_Block);
         else if (Block_ID == 0xFFFD)

@@ -160,11 +160,12 @@ namespace IDATA_Plus_Monitor.Tests
         /// Picks the port in the COM combo, clicks Connect and waits until the unit's version
         /// reply has made the window connected.
         /// </summary>
-        public static void Connect(Main_Form_Dlg Form, string Port_Name)
+        public static string Connect(Main_Form_Dlg Form, string Port_Name)
         {
             Get<ToolStripComboBox>(Form, "ComComboBox").SelectedItem = Port_Name;
-            Until_Next_Box(Get<Button>(Form, "ConnectButton").PerformClick);
+            string Text = Until_Next_Box(Get<Button>(Form, "ConnectButton").PerformClick);
             Pump_Until(() => Get<int>(Form, "Device_Connection_Status") == 1);
+            return Text;
         }
 
         /// <summary>
@@ -177,6 +178,7 @@ namespace IDATA_Plus_Monitor.Tests
             On_Next_Dialogs(Answers);
             Click();
             Pump_Until(() => Shown_Dialogs.Count > Count);
+            Pump(100);
             return Shown_Dialogs.Count > Count ? Shown_Dialogs[Count] : "";
         }
 
@@ -203,6 +205,15 @@ namespace IDATA_Plus_Monitor.Tests
                 }
             }
             Pump(10);
+        }
+
+        /// <summary>
+        /// Clicks a button as a user does: first brings up the tab pages it sits on.
+        /// </summary>
+        public static void Click(Button Target)
+        {
+            Show_Page_Of(Target);
+            Target.PerformClick();
         }
     }
 }

@@ -123,5 +123,21 @@ namespace IDATA_Plus_Monitor.Tests
             }
             while (DateTime.Now < End);
         }
+
+        /// <summary>
+        /// Pumps the message loop until the condition holds; throws after the timeout.
+        /// </summary>
+        public static void Pump_Until(Func<bool> Condition, int Timeout_Milliseconds = 30000)
+        {
+            DateTime End = DateTime.Now.AddMilliseconds(Timeout_Milliseconds);
+            while (!Condition())
+            {
+                if (DateTime.Now > End)
+                {
+                    throw new TimeoutException("Condition not met; dialogs shown: " + string.Join(" | ", Shown_Dialogs));
+                }
+                Pump(10);
+            }
+        }
     }
 }

@@ -9,43 +9,6 @@ using Xunit;
 
 namespace IDATA_Plus_Monitor.Tests
 {
-    /// <summary>
-    /// Runs the profile server stand-in (stubs/Profile_Server, built by run_tests.sh) on a free
-    /// loopback port for the tests of one class.
-    /// </summary>
-    public class Profile_Server_Fixture : IDisposable
-    {
-        public readonly string Base_Url;
-        readonly Process m_Server;
-
-        public Profile_Server_Fixture()
-        {
-            TcpListener Free_Port = new TcpListener(IPAddress.Loopback, 0);
-            Free_Port.Start();
-            int Port = ((IPEndPoint)Free_Port.LocalEndpoint).Port;
-            Free_Port.Stop();
-            string Exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/Profile_Server/bin/Debug/net48/Profile_Server.exe");
-            m_Server = Process.Start(new ProcessStartInfo("mono", "\"" + Exe + "\" " + Port) { UseShellExecute = false, RedirectStandardOutput = true });
-            m_Server.StandardOutput.ReadLine();
-            Base_Url = "http://127.0.0.1:" + Port;
-        }
-
-        /// <summary>
-        /// The token reply for the seed's user, as the sign-in stand-in gets it.
-        /// </summary>
-        public Dictionary<string, object> Get_Token()
-        {
-            string Reply = new WebClient().UploadString(Base_Url + "/oauth/token", "{\"username\":\"tester\",\"password\":\"tester123\"}");
-            return new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(Reply);
-        }
-
-        public void Dispose()
-        {
-            m_Server.Kill();
-            m_Server.WaitForExit();
-        }
-    }
-
     public class Profile_Server_Tests : IClassFixture<Profile_Server_Fixture>
     {
         readonly Profile_Server_Fixture m_Server;

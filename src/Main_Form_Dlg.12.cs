@@ -202,8 +202,8 @@ namespace IDATA_Plus_Monitor
             return null;
         }
         /// <summary>
-        /// All the server commands are joined in order with no separator. Returns null, after
-        /// telling the user, when the list is empty or building it throws.
+        /// All the server commands are joined in order, one a line as in the commands file. Returns
+        /// null, after telling the user, when the list is empty or building it throws.
         /// </summary>
         private string Get_Server_Commands_As_String()
         {
@@ -221,7 +221,7 @@ namespace IDATA_Plus_Monitor
                     string serverCommands = "";
                     for (int loopIndex = 0; loopIndex < allServerommands.Count; loopIndex++)
                     {
-                        serverCommands += allServerommands[loopIndex];
+                        serverCommands += allServerommands[loopIndex] + Environment.NewLine;
                     }
 
                     return serverCommands;

@@ -117,6 +117,7 @@ namespace IDATA_Plus_Monitor
             Username_TextBox.Name = "Username_TextBox";
             Username_TextBox.Size = new System.Drawing.Size(400, 27);
             Username_TextBox.TabIndex = 1;
+            Username_TextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.On_TextBox_Key_Press);
             
             // 
             // Password_Label
@@ -141,6 +142,7 @@ namespace IDATA_Plus_Monitor
             Password_TextBox.PasswordChar = '*';
             Password_TextBox.Size = new System.Drawing.Size(400, 27);
             Password_TextBox.TabIndex = 3;
+            Password_TextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.On_TextBox_Key_Press);
             
             // 
             // Show_Password_CheckBox

@@ -30,14 +30,24 @@ namespace IDATA_Plus_Monitor.Tests
             return Form;
         }
 
-        /// <summary> Answers the sign-in prompt (Login_Dlg) as a user does. </summary>
-        static Action<Form> Log_In(string User, string Password)
+        /// <summary>
+        /// Answers the sign-in prompt (Login_Dlg) as a user does: Login, or Enter in the password
+        /// box (the prompt is cancelled if Enter leaves it open).
+        /// </summary>
+        static Action<Form> Log_In(string User, string Password, bool Enter = false)
         {
             return Dialog =>
             {
                 Get<TextBox>(Dialog, "Username_TextBox").Text = User;
                 Get<TextBox>(Dialog, "Password_TextBox").Text = Password;
-                Get<Button>(Dialog, "Login_Button").PerformClick();
+                if (Enter)
+                {
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<TextBox>(Dialog, "Password_TextBox"), new object[] { new KeyPressEventArgs('\r') });
+                }
+                if (Dialog.DialogResult == DialogResult.None)
+                {
+                    Get<Button>(Dialog, Enter ? "Cancel_Button" : "Login_Button").PerformClick();
+                }
             };
         }
 
@@ -104,7 +114,7 @@ namespace IDATA_Plus_Monitor.Tests
                 Button Connect = Get<Button>(Form, "Connect_To_Zaltazo_Server_Button");
                 On_Next_Dialogs(Dialog => Get<Button>(Dialog, "Cancel_Button").PerformClick());
                 Click_Until_Message(Form, "Connect_To_Zaltazo_Server_Button", "Login cancelled by user.");
-                On_Next_Dialogs(Log_In("tester", "wrong"));
+                On_Next_Dialogs(Log_In("tester", "wrong", true));
                 Click_Until_Message(Form, "Connect_To_Zaltazo_Server_Button", "ERM token error:");
                 Assert.Contains("wrong password", Shown_Dialogs.Last());
 

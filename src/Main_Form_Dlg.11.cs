@@ -194,6 +194,7 @@ namespace IDATA_Plus_Monitor
 							// Clearing the filters makes hidden rows visible again after the
 							// profile is fetched.
 							Clear_All_SearchBoxes();
+							Apply_All_Filters();
 
                             // The boxed UInt32 is passed as the worker argument instead of the
                             // operation name.

@@ -174,7 +174,10 @@ namespace IDATA_Plus_Monitor.Tests
             using (Main_Form_Dlg Form = Open_Profiles_Tab())
             {
                 Sign_In(Form);
+                Get<TextBox>(Form, "Search_Profile_Status_TextBox").Text = "draft";
                 Load_Profile(Form, "1001");
+                // Loading resets the filters, and the rows they hid show again.
+                Assert.Contains("1003", Grid_IDs(Form));
                 DataGridView Parameters = Get<DataGridView>(Form, "Parameters_Grid");
                 TextBox Loaded_ID = Get<TextBox>(Form, "Current_Active_Profile__Profile_ID__TextBox");
                 Assert.Equal("1001", Loaded_ID.Text);

@@ -311,6 +311,8 @@ namespace IDATA_Plus_Monitor
                                         m_Current_Loaded_Profile.Profile_Server_Commands = Server_Commands_As_String;
                                         m_Current_Loaded_Profile.Profile_Mandatory_Parameters = Get_Mandatory_Parameters_List();
 
+                                        Clear_All_SearchBoxes();
+
                                         // The worker reads the profile to update from
                                         // m_Current_Loaded_Profile.
                                         Start_Server_Operation("UPDATE_PROFILE", "Update Exist Profile...", null);

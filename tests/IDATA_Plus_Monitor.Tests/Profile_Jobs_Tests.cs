@@ -258,6 +258,7 @@ namespace IDATA_Plus_Monitor.Tests
                 Click_Until_Message(Form, "Update_Profile_Button", "Can't Update Profile That Is Not In Draft Status");
 
                 Load_Profile(Form, "1001");
+                Get<TextBox>(Form, "Search_Profile_Status_TextBox").Text = "draft";
                 On_Next_Dialogs(Wizard_Steps(Wizard =>
                 {
                     Click(Wizard, "Next_Button");
@@ -267,6 +268,9 @@ namespace IDATA_Plus_Monitor.Tests
                     Click(Wizard, "Finish_Button");
                 }), Answer(DialogResult.Yes));
                 Click_Until_Message(Form, "Update_Profile_Button", "successfully Update Profile");
+                // The list is rebuilt with every row, and the filters are reset to match.
+                Assert.Contains("1003", Grid_IDs(Form));
+                Assert.Equal("Search", Get<TextBox>(Form, "Search_Profile_Status_TextBox").Text);
 
                 Dictionary<string, object> Stored = m_Server.Call("GET", "/profiles/1001");
                 Assert.Equal("Updated in the window", Stored["comments"]);

@@ -30,6 +30,11 @@ namespace IDATA_Plus_Monitor.Tests
             return Form;
         }
 
+        static void Click(Form Owner, string Button)
+        {
+            Get<Button>(Owner, Button).PerformClick();
+        }
+
         /// <summary>
         /// Answers the sign-in prompt (Login_Dlg) as a user does: Login, or Enter in the password
         /// box (the prompt is cancelled if Enter leaves it open).
@@ -46,7 +51,7 @@ namespace IDATA_Plus_Monitor.Tests
                 }
                 if (Dialog.DialogResult == DialogResult.None)
                 {
-                    Get<Button>(Dialog, Enter ? "Cancel_Button" : "Login_Button").PerformClick();
+                    Click(Dialog, Enter ? "Cancel_Button" : "Login_Button");
                 }
             };
         }
@@ -55,7 +60,7 @@ namespace IDATA_Plus_Monitor.Tests
         static void Click_Until_Message(Form Form, string Button, string Message)
         {
             int Shown = Shown_Dialogs.Count;
-            Get<Button>(Form, Button).PerformClick();
+            Click(Form, Button);
             Pump_Until(() => Shown_Dialogs.Skip(Shown).Any(Text => Text.Contains(Message)));
         }
 
@@ -63,7 +68,7 @@ namespace IDATA_Plus_Monitor.Tests
         static void Sign_In(Form Form)
         {
             On_Next_Dialogs(Log_In("tester", "tester123"));
-            Get<Button>(Form, "Connect_To_Zaltazo_Server_Button").PerformClick();
+            Click(Form, "Connect_To_Zaltazo_Server_Button");
             Pump_Until(() => Get<Label>(Form, "Zaltazo_User_Connected_Label").Text == "Welcome Test User");
         }
 
@@ -83,11 +88,6 @@ namespace IDATA_Plus_Monitor.Tests
         {
             Select_Profile(Form, ID);
             Click_Until_Message(Form, "Load_Profile_Data_Button", "successfully Get Profile Data From The Server");
-        }
-
-        static void Click(Form Dialog, string Button)
-        {
-            Get<Button>(Dialog, Button).PerformClick();
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace IDATA_Plus_Monitor.Tests
             using (Main_Form_Dlg Form = Open_Profiles_Tab())
             {
                 Button Connect = Get<Button>(Form, "Connect_To_Zaltazo_Server_Button");
-                On_Next_Dialogs(Dialog => Get<Button>(Dialog, "Cancel_Button").PerformClick());
+                On_Next_Dialogs(Dialog => Click(Dialog, "Cancel_Button"));
                 Click_Until_Message(Form, "Connect_To_Zaltazo_Server_Button", "Login cancelled by user.");
                 On_Next_Dialogs(Log_In("tester", "wrong", true));
                 Click_Until_Message(Form, "Connect_To_Zaltazo_Server_Button", "ERM token error:");
@@ -121,14 +121,14 @@ namespace IDATA_Plus_Monitor.Tests
                 Sign_In(Form);
                 Assert.Contains("1003", Grid_IDs(Form));
                 Assert.DoesNotContain("1002", Grid_IDs(Form));
-                Get<Button>(Form, "Disconnect_From_Zaltazo_Server_Button").PerformClick();
+                Click(Form, "Disconnect_From_Zaltazo_Server_Button");
                 Pump_Until(() => Connect.Enabled);
 
                 Get<CancelableComboBox>(Form, "Device_Type_ComboBox").SelectedIndex = 1;
                 Get<RadioButton>(Form, "JASON_File_Radio_Button").PerformClick();
                 Click_Until_Message(Form, "Connect_To_Zaltazo_Server_Button", "Unexpected error: Please select a JSON configuration file.");
                 On_Next_Dialogs(Choose_File(Json_File));
-                Get<Button>(Form, "Browse_Config_JSON_File_Button").PerformClick();
+                Click(Form, "Browse_Config_JSON_File_Button");
                 Sign_In(Form);
                 Assert.Equal(new[] { "1002" }, Grid_IDs(Form));
             }
@@ -148,7 +148,7 @@ namespace IDATA_Plus_Monitor.Tests
                 Get<TextBox>(Form, "Search_Profile_Model_TextBox").Text = "corolla";
                 Assert.Empty(Grid_IDs(Form));
                 Assert.Equal("Profiles ( 0 )", Title.Text);
-                Get<Button>(Form, "Reset_All_Filters_Button").PerformClick();
+                Click(Form, "Reset_All_Filters_Button");
                 Assert.Equal("Search", Status.Text);
                 Assert.Contains("1001", Grid_IDs(Form));
                 Assert.Equal("Profiles ( " + Grid_IDs(Form).Count + " )", Title.Text);
@@ -160,7 +160,7 @@ namespace IDATA_Plus_Monitor.Tests
                 Assert.Contains(New_ID.ToString(), Grid_IDs(Form));
                 Assert.Equal("Search", Status.Text);
 
-                Get<Button>(Form, "Disconnect_From_Zaltazo_Server_Button").PerformClick();
+                Click(Form, "Disconnect_From_Zaltazo_Server_Button");
                 Pump_Until(() => Get<Button>(Form, "Connect_To_Zaltazo_Server_Button").Enabled);
                 Assert.Empty(Grid_IDs(Form));
                 Assert.Equal("", Get<Label>(Form, "Zaltazo_User_Connected_Label").Text);

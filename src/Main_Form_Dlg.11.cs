@@ -194,6 +194,7 @@ namespace IDATA_Plus_Monitor
 							// Clearing the filters makes hidden rows visible again after the
 							// profile is fetched.
 							Clear_All_SearchBoxes();
+							Apply_All_Filters();
 
                             // The boxed UInt32 is passed as the worker argument instead of the
                             // operation name.
@@ -309,6 +310,8 @@ namespace IDATA_Plus_Monitor
                                         m_Current_Loaded_Profile.Profile_Settings = Setting_To_Save;
                                         m_Current_Loaded_Profile.Profile_Server_Commands = Server_Commands_As_String;
                                         m_Current_Loaded_Profile.Profile_Mandatory_Parameters = Get_Mandatory_Parameters_List();
+
+                                        Clear_All_SearchBoxes();
 
                                         // The worker reads the profile to update from
                                         // m_Current_Loaded_Profile.

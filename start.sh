@@ -14,7 +14,9 @@ export LD_PRELOAD="$PWD/stubs/Unit_Stand_In/Modem_Lines_Shim.so"
 rm -f /tmp/unit_far_end
 socat pty,raw,echo=0,link=/dev/ttyUSB9 pty,raw,echo=0,link=/tmp/unit_far_end & pids+=($!)
 while [ ! -e /tmp/unit_far_end ]; do sleep 0.1; done
-mono stubs/Unit_Stand_In/bin/Debug/net48/Unit_Stand_In.exe /tmp/unit_far_end & pids+=($!)
+# Its console reads the lines appended to /tmp/unit_console, e.g.: echo "event 420" >> /tmp/unit_console
+: > /tmp/unit_console
+tail -f /tmp/unit_console | mono stubs/Unit_Stand_In/bin/Debug/net48/Unit_Stand_In.exe /tmp/unit_far_end & pids+=($!)
 dotnet build stubs/Profile_Server/Profile_Server.csproj -nologo -v q
 server_port="${PROFILE_SERVER_PORT:-5080}"
 mono stubs/Profile_Server/bin/Debug/net48/Profile_Server.exe "$server_port" & pids+=($!)

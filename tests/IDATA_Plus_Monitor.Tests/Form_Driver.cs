@@ -102,12 +102,14 @@ namespace IDATA_Plus_Monitor.Tests
 
         private static void On_Dialog_Timer_Tick(object sender, EventArgs e)
         {
-            // A file dialog shows the same form each time, so a closed one can be answered again.
-            Handled_Dialogs.RemoveWhere(Dialog => !Dialog.Visible);
             foreach (Form Dialog in new List<Form>(Application.OpenForms.Cast<Form>()))
             {
                 if (Dialog.Modal && Dialog.Visible && Handled_Dialogs.Add(Dialog))
                 {
+                    // A file dialog shows the same form each time, so once hidden it can be
+                    // answered again, even when it comes back before the next tick.
+                    Dialog.VisibleChanged -= Forget_Hidden_Dialog;
+                    Dialog.VisibleChanged += Forget_Hidden_Dialog;
                     FieldInfo Message = Dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Shown_Dialogs.Add(Message != null ? (string)Message.GetValue(Dialog) : Dialog.Text);
                     // Mono's finalizer of a dialog the program never disposes lays out the dialog's
@@ -115,6 +117,14 @@ namespace IDATA_Plus_Monitor.Tests
                     GC.SuppressFinalize(Dialog);
                     (Dialog_Handlers.Count > 0 ? Dialog_Handlers.Dequeue() : Answer(DialogResult.OK))(Dialog);
                 }
+            }
+        }
+
+        private static void Forget_Hidden_Dialog(object sender, EventArgs e)
+        {
+            if (!((Form)sender).Visible)
+            {
+                Handled_Dialogs.Remove((Form)sender);
             }
         }
 

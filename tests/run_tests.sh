@@ -13,4 +13,8 @@ sed -E "s#(Zaltazo_Api_Base_Url\" value=\")[^\"]*#\1http://127.0.0.1:$port#; s#(
 # --- end stand-ins ---
 export MONO_IOMAP=all
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-xvfb-run -a mono "$runner" tests/IDATA_Plus_Monitor.Tests/bin/Debug/net48/IDATA_Plus_Monitor.Tests.dll "$@"
+# Mono's file dialog keeps its last folder in $HOME/.mono; a folder that is gone since makes it refuse the
+# name the tests type, so the run gets a HOME of its own.
+home=$(mktemp -d)
+trap 'rm -rf "$home"' EXIT
+HOME="$home" xvfb-run -a mono "$runner" tests/IDATA_Plus_Monitor.Tests/bin/Debug/net48/IDATA_Plus_Monitor.Tests.dll "$@"

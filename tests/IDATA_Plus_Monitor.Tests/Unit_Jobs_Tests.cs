@@ -89,17 +89,6 @@ namespace IDATA_Plus_Monitor.Tests
             return Text;
         }
 
-        /// <summary>
-        /// Clicks the tab of the page that holds the control.
-        /// </summary>
-        private static void Show_Page_Of(Control Control)
-        {
-            Control Page = Control;
-            while (!(Page is TabPage))
-                Page = Page.Parent;
-            ((TabControl)Page.Parent).SelectedTab = (TabPage)Page;
-        }
-
         private static string Click(Main_Form_Dlg Form, string Button_Name)
         {
             return Form_Driver.Until_Next_Box(Form_Driver.Get<Button>(Form, Button_Name).PerformClick);
@@ -119,7 +108,7 @@ namespace IDATA_Plus_Monitor.Tests
                 Open_Settings(Form);
                 Form_Driver.Connect(Form, Line.Port_Name);
                 DataGridView Grid = Form_Driver.Get<DataGridView>(Form, Grid_Name);
-                Show_Page_Of(Grid);
+                Form_Driver.Show_Page_Of(Grid);
                 List<string> Rows_Sent = Rows(Grid, Name_Column);
 
                 Assert.Equal(Sent, Click(Form, Send_Button));
@@ -156,7 +145,7 @@ namespace IDATA_Plus_Monitor.Tests
                 DataGridView Grid = Form_Driver.Get<DataGridView>(Settings, "Settings_Grid");
                 int Device_ID_Row = Grid.Rows.Cast<DataGridViewRow>().First(Row => ((Global_Settings_GUI_Parameter)Row.Tag).Parameter_ID == APP_CONST.Param__Device_ID.Parameter_ID).Index;
                 int Value_Column = Grid.Columns["Column_Param_Value"].Index;
-                Show_Page_Of(Settings);
+                Form_Driver.Show_Page_Of(Settings);
 
                 Form_Driver.Edit_Cell(Grid, Value_Column, Device_ID_Row, "42");
                 List<string> Rows_Sent = Rows(Grid);
@@ -189,7 +178,7 @@ namespace IDATA_Plus_Monitor.Tests
             {
                 Form_Driver.Get<CancelableComboBox>(Form, "Device_Type_ComboBox").SelectedIndex = 1;
                 Form_Driver.Connect(Form, Line.Port_Name);
-                Show_Page_Of(Form_Driver.Get<Button>(Form, "Start_Dash_Board_Button"));
+                Form_Driver.Show_Page_Of(Form_Driver.Get<Button>(Form, "Start_Dash_Board_Button"));
 
                 Form_Driver.Get<NumericUpDown>(Form, "DashBoard_Report_Total_Time").Value = 600;
                 Form_Driver.Get<NumericUpDown>(Form, "DashBoard_Report_Time_Diff").Value = 10;
@@ -210,7 +199,7 @@ namespace IDATA_Plus_Monitor.Tests
                 Assert.Equal(77, Form_Driver.Get<Global_Settings_Grid_User_Ctrl>(Form, "Device_Global_Settings_Grid").Get_Numeric_Byte_Value(APP_CONST.Param__Device_ID));
                 Assert.Equal(9, Interval.Value);
 
-                Show_Page_Of(Form_Driver.Get<Button>(Form, "Command_To_Send_Start_Sending_Button"));
+                Form_Driver.Show_Page_Of(Form_Driver.Get<Button>(Form, "Command_To_Send_Start_Sending_Button"));
                 Form_Driver.Get<NumericUpDown>(Form, "Command_To_Send_Arb_ID_Numeric").Value = 0x7DF;
                 Form_Driver.Get<NumericUpDown>(Form, "Command_To_Send_Length_Numeric").Value = 1;
                 Form_Driver.Get<NumericUpDown>(Form, "Command_To_Send_Byte_1_Numeric").Value = 0x3C;

@@ -506,6 +506,9 @@ namespace IDATA_Plus_Monitor
         /// </summary>
         private void On_CAN_Engine_Parameter_Grid_Header_ID_Double_Click(Object sender, DataGridViewCellEventArgs e)
         {
+            // A double-click can leave the clicked cell in edit mode; its editor would put the old
+            // text back over the builder's result when the current cell moves.
+            Parameters_Grid.EndEdit();
             if ((e.RowIndex != -1) && (e.ColumnIndex == 2))
             {
                 UInt32 Temp_ID = 0;

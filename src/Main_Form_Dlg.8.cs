@@ -227,14 +227,14 @@ namespace IDATA_Plus_Monitor
                     Parameters_Grid[19, New_Row_Index].Value = Params_To_Add_List[Counter].Send_Parameter_Time_Interval.ToString();
 
                     // Flag bits map to check columns 0x80 to 14, 0x40 to 15, 0x20 to 16, 0x10 to
-                    // 17 and 0x08 to 18. For example, flags 0x28 set columns 16 and 18 to 1 and
-                    // the rest to 0. The low three bits are not shown.
-                    Parameters_Grid[14, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x80) != 0 ? 1 : 0;
-                    Parameters_Grid[15, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x40) != 0 ? 1 : 0;
-                    Parameters_Grid[16, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x20) != 0 ? 1 : 0;
-                    Parameters_Grid[17, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x10) != 0 ? 1 : 0;
-                    Parameters_Grid[18, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x08) != 0 ? 1 : 0;
-                    Parameters_Grid[20, New_Row_Index].Value = Params_To_Add_List[Counter].Melradex_Profiles_Is_Mandatory == true ? 1 : 0;
+                    // 17 and 0x08 to 18. For example, flags 0x28 tick columns 16 and 18 and
+                    // clear the rest. The low three bits are not shown.
+                    Parameters_Grid[14, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x80) != 0;
+                    Parameters_Grid[15, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x40) != 0;
+                    Parameters_Grid[16, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x20) != 0;
+                    Parameters_Grid[17, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x10) != 0;
+                    Parameters_Grid[18, New_Row_Index].Value = (Params_To_Add_List[Counter].Parameter_Flags & 0x08) != 0;
+                    Parameters_Grid[20, New_Row_Index].Value = Params_To_Add_List[Counter].Melradex_Profiles_Is_Mandatory;
 
                     DataGridViewComboBoxCell Param_Type_Combo = (DataGridViewComboBoxCell)Parameters_Grid[13, New_Row_Index];
 

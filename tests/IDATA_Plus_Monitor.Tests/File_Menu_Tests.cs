@@ -65,7 +65,10 @@ namespace IDATA_Plus_Monitor.Tests
                 Assert.EndsWith("Current Settings File ==> " + Settings_Ini, Form.Text);
                 string[] Grids = { "Parameters_Grid", "Rules_Grid", "Histogram_Grid", "Commands_To_Send_Grid" };
                 string[] Loaded = Grids.Select(Grid => Grid_Text(Form, Grid)).ToArray();
-                Assert.Equal("Speed|1A|18FEF100|0|250|8|16|1|256|0.004|0|0|0|Count|0|0|0|0|0|10|0", Loaded[0]);
+                Assert.Equal("Speed|1A|18FEF100|0|250|8|16|1|256|0.004|0|0|0|Count|False|False|True|False|True|10|False", Loaded[0]);
+                // The file's flags 28 show ticked in the DashBord and Reset On... columns.
+                DataGridView Parameters = Form_Driver.Get<DataGridView>(Form, "Parameters_Grid");
+                Assert.Equal(new object[] { false, true, true }, new[] { Parameters[15, 0].FormattedValue, Parameters[16, 0].FormattedValue, Parameters[18, 0].FormattedValue });
                 Assert.Equal("3|Fast|1F4|1F5|5|False|Speed > 90|070215001A0F5A", Loaded[1]);
                 Assert.Equal("7|Speeds|1A|0|200|4|60|Speed;", Loaded[2]);
                 Assert.Equal("1|Ask Speed|Extended(29 Bits)|18EA00FE|3|1000|F1|FE|00|00|00|00|00|00|0", Loaded[3]);

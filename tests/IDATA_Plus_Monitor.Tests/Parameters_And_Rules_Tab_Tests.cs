@@ -140,6 +140,9 @@ namespace IDATA_Plus_Monitor.Tests
                         Get<Button>(Builder, "OK_Button").PerformClick();
                     }));
                 });
+                // A user's double-click leaves the cell in edit mode.
+                Grid.CurrentCell = Grid[2, 0];
+                Grid.BeginEdit(true);
                 Form_Driver.Raise(Grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 0));
                 Assert.Equal("You must Insert Valid Header ID", Form_Driver.Shown_Dialogs.Last());
                 Assert.Equal(new object[] { "Odometer", "903F0002", "16", "32" }, new[] { Grid[0, 0].Value, Grid[2, 0].Value, Grid[5, 0].Value, Grid[6, 0].Value });
@@ -177,6 +180,8 @@ namespace IDATA_Plus_Monitor.Tests
                     Get<CheckBox[]>(Dialog, "Value_Bits_CheckBoxes")[0].Checked = true;
                     Get<Button>(Dialog, "OK_Button").PerformClick();
                 });
+                Grid.CurrentCell = Grid[12, 0];
+                Grid.BeginEdit(true);
                 Form_Driver.Raise(Grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(12, 0));
                 Assert.Equal(Enumerable.Range(0, 16).Select(Bit => Bit >= 4 && Bit <= 7), Shown_Mask);
                 Assert.Equal(new object[] { "70", "31" }, new[] { Grid[11, 0].Value, Grid[12, 0].Value });

@@ -34,7 +34,7 @@ namespace IDATA_Plus_Monitor
 
             MyStr = Children[0].Get_Display_Text();
 
-            if (MyStr[0] != '(')
+            if (MyStr.Length == 0 || MyStr[0] != '(')
             {
                 MyStr = "(" + MyStr + ")";
             }

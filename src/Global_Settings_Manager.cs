@@ -594,8 +594,8 @@ namespace IDATA_Plus_Monitor
         #region INI File Handlers
 
         /// <summary>
-        /// This returns the raw text of a key, or Default when the key is missing. The buffer holds
-        /// 1000 characters, so a longer value such as a long rule equation comes back cut short.
+        /// This returns the raw text of a key, or Default when the key is missing. The buffer starts
+        /// at 1000 characters and grows until a longer value such as a long rule equation fits.
         /// </summary>
         private static string Get_Parameter_As_String(string Section, string Key, string Default, string Path)
         {
@@ -605,6 +605,12 @@ namespace IDATA_Plus_Monitor
             // GetPrivateProfileString returns 0 when the value it copies is empty. In that case
             // Default is used, so an empty value in the file acts the same as a missing key.
             int Size = GetPrivateProfileString(Section, Key, Default, Value, HugeSize, Path);
+            while (Size == HugeSize - 1)
+            {
+                HugeSize *= 2;
+                Value = new StringBuilder(HugeSize);
+                Size = GetPrivateProfileString(Section, Key, Default, Value, HugeSize, Path);
+            }
             if (Size != 0)
             {
                 Result = Value.ToString();

@@ -65,7 +65,7 @@ namespace IDATA_Plus_Monitor.Tests
             Param.Parameter_ID = 0x1A;
             Param.Header_ID = 0x18FEF100;
             S.Params.Add(Param);
-            S.Rules.Add(new CAN_Engine_Rule_Object { Rule_Name = "Fast", Rule_ID = 2, Event_ID_When_Rule_Become_True = 0x1F4, Rule_Equation = "[Speed] > 90" });
+            S.Rules.Add(new CAN_Engine_Rule_Object { Rule_Name = "Fast", Rule_ID = 2, Event_ID_When_Rule_Become_True = 0x1F4, Rule_Equation = string.Join(" || ", Enumerable.Repeat("[Speed] > 90", 80)) });
             CAN_Engine_Histogram_Object Histogram = new CAN_Engine_Histogram_Object { Histogram_Name = "Speeds", Main_Parameter_ID = 0x1A, End_Range = 200 };
             Histogram.Connected_Parameters_List.Add(Histogram.Get_Related_Parameter_By_Parameter_ID(0x1A, S.Params));
             S.Histograms.Add(Histogram);

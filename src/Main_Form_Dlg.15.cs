@@ -601,15 +601,15 @@ namespace IDATA_Plus_Monitor
                     }
                 }
 
-                // The changed flag is cleared before the file is written, so if the write throws,
-                // the unsaved edits count as saved.
-                Reset_Have_Change_In_Settings();
-
                 //------------------------------------------------
                 // save file
                 //------------------------------------------------
                 Global_Settings_Manager.Save_Application_Settings(Params_List,
                     Rules_List, Histograms_List, Periodic_Commands_List, Get_Global_Parameters_Object_From_GUI(), Get_Command_To_Send_Details_From_GUI(), SaveFileName);
+
+                // The changed flag is cleared only after the file is written, so if the write
+                // throws, the edits stay marked as unsaved.
+                Reset_Have_Change_In_Settings();
 
                 MessageBox.Show("Successfuly Finish To Save Settings.", "IDATA Plus Monitor", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -824,9 +824,10 @@ namespace IDATA_Plus_Monitor
 
             if (Open_File_Dlg.ShowDialog() == DialogResult.OK)
             {
-                // Combo items are cleared before the file is checked, so an invalid file leaves no
-                // version to choose; the old section name stays set.
+                // Combo items and the section name are cleared before the file is checked, so an
+                // invalid file leaves no version to choose.
                 Version_Id_Combo_Box.Items.Clear();
+                Vesrion_Upgrade_Section_Name = "";
                 Vesrion_Upgrade_File_Name = Open_File_Dlg.FileName;
 
                 //-------------------------------------

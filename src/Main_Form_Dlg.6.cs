@@ -244,8 +244,13 @@ namespace IDATA_Plus_Monitor
                             // because the user has just confirmed here. The local row is removed
                             // before the device delete is queued; HistogramCANID was captured
                             // earlier, so the ID is still known.
+                            if (CurrentRow >= 0)
+                            {
+                                Histogram_Grid.CurrentCell = SelectedCells[0];
+                            }
                             Dont_Show_Message_Before_Delete = true;
                             On_Remove_CAN_Engine_Histograms_Button_Click(null, null);
+                            Dont_Show_Message_Before_Delete = false;
                             Commands_List.Add(Message_Builder_Manager.Prepare_Delete_Specific_Can_Engine_Histogram_Command(IS_SEND_DATA_BINARY(), HistogramCANID, 0, IS_FD_DEVICE()));
                             Send_Delete_Histogram_Command = true;
                             Set_Button_States(true);

@@ -15,7 +15,7 @@ namespace IDATA_Plus_Monitor
         /// Runs every entry of the parameter grid's context menu. It reads the ID and name of the
         /// first selected cell's row, then branches on the clicked item's Name. If nothing is
         /// selected or a cell does not parse, the ID stays 0, the name stays empty and the row
-        /// index stays -1.
+        /// index stays -1; the actions on one parameter in the device then show an error.
         /// </summary>
         private void On_CAN_Engine_Parameters_Grid_Right_Click_Menu_Selected(object sender, EventArgs e)
         {
@@ -25,6 +25,7 @@ namespace IDATA_Plus_Monitor
             ushort Selected_Parameter_ID = 0;
             string Selected_Parameter_Name = "";
             int Selected_Row_Index = -1;
+            bool Selected_Parameter_ID_Valid = false;
 
             if (Selected_Cells != null && Selected_Cells.Count > 0)
             {
@@ -35,6 +36,7 @@ namespace IDATA_Plus_Monitor
                     // written when rows are filled. For example "1A" parses to 26. Text above FFFF
                     // or non-hex text throws, and the catch below swallows it.
                     Selected_Parameter_ID = Convert.ToUInt16(((string)Parameters_Grid.Rows[Selected_Row_Index].Cells[1].Value), 16);
+                    Selected_Parameter_ID_Valid = true;
                     Selected_Parameter_Name = Convert.ToString(((string)Parameters_Grid.Rows[Selected_Row_Index].Cells[0].Value));
 
                     if (Selected_Parameter_Name.Trim() != "")
@@ -62,7 +64,11 @@ namespace IDATA_Plus_Monitor
             }
             else if (Menu_Item.Name == Remove_Param_From_Device.Name)
             {
-                if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Selected_Parameter_Name + " From Device ?", "IDATA Plus Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (Selected_Parameter_ID_Valid == false)
+                {
+                    MessageBox.Show("You must choose valid Parameter to delete", "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Selected_Parameter_Name + " From Device ?", "IDATA Plus Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Communication state is reset before the command is queued and before the
                     // send flag is raised.
@@ -75,7 +81,11 @@ namespace IDATA_Plus_Monitor
             }
             else if (Menu_Item.Name == Remove_Param_From_List_And_Device.Name)
             {
-                if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Selected_Parameter_Name + " From Device And Parameters List?", "IDATA Plus Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (Selected_Parameter_ID_Valid == false)
+                {
+                    MessageBox.Show("You must choose valid Parameter to delete", "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else if (MessageBox.Show("Are You Sure That You Want To Delete Parameter " + Selected_Parameter_Name + " From Device And Parameters List?", "IDATA Plus Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Reset_Communication_Variabels();
                     // The user has already confirmed here, so this flag tells the list removal not
@@ -123,6 +133,11 @@ namespace IDATA_Plus_Monitor
             }
             else if (Menu_Item.Name == Load_Param_From_Device.Name)
             {
+                if (Selected_Parameter_ID_Valid == false)
+                {
+                    MessageBox.Show("You must choose valid Parameter to load", "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 Reset_Communication_Variabels();
                 Commands_List.Add(Message_Builder_Manager.Prepare_Load_Can_Engine_Specific_Parameter_Command(IS_SEND_DATA_BINARY(), Selected_Parameter_ID, 0, IS_FD_DEVICE()));
                 Send_Load_Parameters_Command = true;

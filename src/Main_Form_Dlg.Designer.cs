@@ -309,7 +309,7 @@ namespace IDATA_Plus_Monitor {
                                     New_Row.Cells[0].Value = Event_Log_String;
                                     New_Row.Cells[1].Value = Event_Stream_String;
                                     New_Row.Cells[2].Value = Status_Str;
-                                    New_Row.Cells[3].Value = Global_Functions.Get_Time_In_Long_Format();
+                                    New_Row.Cells[3].Value = Event_Tm_Date;
                                     Fault_Codes_Grid.CurrentCell = Fault_Codes_Grid.Rows[New_Row.Index].Cells[0];
                                     Total_Fault_Codes_Count_Label.Text = Fault_Codes_Grid.RowCount.ToString();
 

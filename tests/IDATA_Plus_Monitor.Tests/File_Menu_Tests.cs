@@ -169,7 +169,7 @@ namespace IDATA_Plus_Monitor.Tests
                 Assert.Equal("1A|Speed|" + Global_Functions.Get_Parameter_Type_Name(1, false) + "|80|" + Log_Time + "|Periodic Report\n"
                     + "1B|Unknown Parameter Name|" + Global_Functions.Get_Parameter_Type_Name(12, false) + "|100|" + Log_Time + "|Parameter Appearance On CAN Wires",
                     Grid_Text(Form, "Parameters_Events_Grid"));
-                Assert.StartsWith("301|P0301|Fault Code Added|", Grid_Text(Form, "Fault_Codes_Grid"));
+                Assert.Equal("301|P0301|Fault Code Added|" + Log_Time, Grid_Text(Form, "Fault_Codes_Grid"));
                 Assert.Equal(Log_Time + "|Ignition Output Error Event\n" + Log_Time + "|CAN WakeUp Event", Grid_Text(Form, "Simple_Events_Grid"));
                 Assert.Single(Form_Driver.Get<Panel>(Form, "Active_Histograms_Panel").Controls);
                 Assert.Equal("1", Form_Driver.Get<Label>(Form, "Total_Histograms_Event_Count_Label").Text);

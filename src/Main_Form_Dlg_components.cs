@@ -27,7 +27,7 @@ namespace IDATA_Plus_Monitor
                     // The cell value is cast to string before conversion, so a cell holding a
                     // non-string value throws and lands in the empty catch. The menu then keeps
                     // its previous captions and enabled states.
-                    RuleName = Convert.ToString((string)Rules_Grid.Rows[RuleIndex].Cells[(int)RulesColumns.Rule_Name].Value);
+                    RuleName = Convert.ToString((string)Rules_Grid.Rows[RuleIndex].Cells[(int)RulesColumns.Rule_Name].Value) ?? "";
                     // A blank name stays empty, so the caption reads "Remove Rule  From List" and
                     // not a pair of empty quotes.
                     if (RuleName.Trim() != "")
@@ -112,6 +112,7 @@ namespace IDATA_Plus_Monitor
             ushort RuleID = 0;
             string RuleName = "";
             int RuleIndex = -1;
+            bool RuleIDParsed = false;
             // If the selection cannot be parsed, RuleID stays 0 and RuleIndex stays -1, and the
             // branches below still run with those defaults. "Send_Rule_To_Device" indexes Rows
             // with RuleIndex, which throws when it is -1.
@@ -120,7 +121,8 @@ namespace IDATA_Plus_Monitor
                 try
                 {
                     RuleIndex = SelectedCellsCol[0].RowIndex;
-                    RuleID = Convert.ToUInt16((string)Rules_Grid.Rows[RuleIndex].Cells[(int)RulesColumns.Rule_ID].Value);
+                    RuleID = ushort.Parse((string)Rules_Grid.Rows[RuleIndex].Cells[(int)RulesColumns.Rule_ID].Value);
+                    RuleIDParsed = true;
                     RuleName = Convert.ToString((string)Rules_Grid.Rows[RuleIndex].Cells[(int)RulesColumns.Rule_Name].Value);
                     if (RuleName.Trim() != "")
                     {
@@ -138,6 +140,11 @@ namespace IDATA_Plus_Monitor
             }
             else if (MenuitemClicked.Name == "Remove_Rule_From_Device")
             {
+                if (!RuleIDParsed)
+                {
+                    MessageBox.Show("Cant Use Invalid Rule ID.", "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + RuleName + " From Device ?", "IDATA Plus Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Communication state is reset before a command is queued, so leftovers from
@@ -155,6 +162,11 @@ namespace IDATA_Plus_Monitor
             }
             else if (MenuitemClicked.Name == "Remove_Rule_From_List_And_Device")
             {
+                if (!RuleIDParsed)
+                {
+                    MessageBox.Show("Cant Use Invalid Rule ID.", "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 if (MessageBox.Show("Are You Sure That You Want To Delete Rule " + RuleName + " From Device And Rules List?", "IDATA Plus Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     Reset_Communication_Variabels();
@@ -199,6 +211,11 @@ namespace IDATA_Plus_Monitor
             }
             else if (MenuitemClicked.Name == "Load_Rule_From_Device")
             {
+                if (!RuleIDParsed)
+                {
+                    MessageBox.Show("Cant Use Invalid Rule ID.", "IDATA Plus Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 Reset_Communication_Variabels();
                 Commands_List.Add(Message_Builder_Manager.Prepare_Load_Specific_Can_Engine_Rule_Command(
                     IS_SEND_DATA_BINARY(), RuleID, 0, IS_FD_DEVICE()));

@@ -21,10 +21,13 @@ namespace IDATA_Plus_Monitor
         private List<Car_Make_And_Models_Object> Make_And_Models_List;
         /// <summary>
         /// In edit mode this is the same object as Profile_To_Edit, so each saved step writes
-        /// straight into the caller's profile even if the dialog is later cancelled.
+        /// straight into the caller's profile; its earlier values are put back if the dialog closes
+        /// without OK.
         /// </summary>
         private Profile_Data_Object New_Profile;
         private Profile_Data_Object Profile_To_Edit;
+        private Profile_Data_Object Saved_Profile_Values;
+        private Vehicle_Category_Object Saved_Category_Reference;
 
         // State Related
         private int Wizar_Current_Step;
@@ -119,6 +122,23 @@ namespace IDATA_Plus_Monitor
             {
                 // No copy is made; the wizard edits the passed object in place.
                 New_Profile = _Profile_To_Edit;
+                // Values the wizard may overwrite are kept so a closed-without-OK edit can restore them.
+                Saved_Profile_Values = new Profile_Data_Object();
+                Saved_Profile_Values.Profile_ICAN_Version = _Profile_To_Edit.Profile_ICAN_Version;
+                Saved_Profile_Values.Profile_Device_Type_ID = _Profile_To_Edit.Profile_Device_Type_ID;
+                Saved_Profile_Values.Profile_Type = _Profile_To_Edit.Profile_Type;
+                Saved_Profile_Values.Profile_Comments = _Profile_To_Edit.Profile_Comments;
+                Saved_Category_Reference = _Profile_To_Edit.Profile_Vehicle_Category;
+                if (Saved_Category_Reference != null)
+                {
+                    Saved_Profile_Values.Profile_Vehicle_Category = new Vehicle_Category_Object();
+                    Saved_Profile_Values.Profile_Vehicle_Category.Make = Saved_Category_Reference.Make;
+                    Saved_Profile_Values.Profile_Vehicle_Category.Model = Saved_Category_Reference.Model;
+                    Saved_Profile_Values.Profile_Vehicle_Category.From_Year = Saved_Category_Reference.From_Year;
+                    Saved_Profile_Values.Profile_Vehicle_Category.To_Year = Saved_Category_Reference.To_Year;
+                    Saved_Profile_Values.Profile_Vehicle_Category.Engine_Type = Saved_Category_Reference.Engine_Type;
+                }
+                this.FormClosed += On_Form_Closed_Restore_Edited_Profile;
                 
             }
             else
@@ -1102,8 +1122,8 @@ namespace IDATA_Plus_Monitor
             if (MessageBox.Show(Is_Edit_Mode ? "Are you sure you want to cancel editing this profile?" : "Are you sure you want to cancel the profile creation?",
                                "IDATA Plus Monitor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // Cancel makes Result_Profile return null. In edit mode, steps already passed with
-                // Next have still written into the caller's object.
+                // Cancel makes Result_Profile return null. In edit mode, the caller's object gets
+                // its earlier values back when the form closes.
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
@@ -1126,6 +1146,25 @@ namespace IDATA_Plus_Monitor
                 // OK is what makes Result_Profile return New_Profile.
                 this.DialogResult = DialogResult.OK;
                 this.Close();
+            }
+        }
+
+        //=======================================================================
+        private void On_Form_Closed_Restore_Edited_Profile(Object sender, FormClosedEventArgs e)
+        {
+            if (this.DialogResult == DialogResult.OK) return;
+            Profile_To_Edit.Profile_ICAN_Version = Saved_Profile_Values.Profile_ICAN_Version;
+            Profile_To_Edit.Profile_Device_Type_ID = Saved_Profile_Values.Profile_Device_Type_ID;
+            Profile_To_Edit.Profile_Type = Saved_Profile_Values.Profile_Type;
+            Profile_To_Edit.Profile_Comments = Saved_Profile_Values.Profile_Comments;
+            Profile_To_Edit.Profile_Vehicle_Category = Saved_Category_Reference;
+            if (Saved_Category_Reference != null)
+            {
+                Saved_Category_Reference.Make = Saved_Profile_Values.Profile_Vehicle_Category.Make;
+                Saved_Category_Reference.Model = Saved_Profile_Values.Profile_Vehicle_Category.Model;
+                Saved_Category_Reference.From_Year = Saved_Profile_Values.Profile_Vehicle_Category.From_Year;
+                Saved_Category_Reference.To_Year = Saved_Profile_Values.Profile_Vehicle_Category.To_Year;
+                Saved_Category_Reference.Engine_Type = Saved_Profile_Values.Profile_Vehicle_Category.Engine_Type;
             }
         }
 

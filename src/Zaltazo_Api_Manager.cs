@@ -955,7 +955,7 @@ namespace IDATA_Plus_Monitor
                             }
                         }
 
-                        if (profileData.ContainsKey("vehicle_category"))
+                        if (profileData.ContainsKey("vehicle_category") && profileData["vehicle_category"] != null)
                         {
                             Dictionary<string, object> vehicleCategory = (Dictionary<string, object>)profileData["vehicle_category"];
                             tempProfile.Profile_Vehicle_Category = new Vehicle_Category_Object();
@@ -1075,7 +1075,7 @@ namespace IDATA_Plus_Monitor
                     }
                 }
 
-                if (dataDictionary.ContainsKey("vehicle_category"))
+                if (dataDictionary.ContainsKey("vehicle_category") && dataDictionary["vehicle_category"] != null)
                 {
                     Dictionary<string, object> vehicleCategory = (Dictionary<string, object>)dataDictionary["vehicle_category"];
                     tempProfile.Profile_Vehicle_Category = new Vehicle_Category_Object();

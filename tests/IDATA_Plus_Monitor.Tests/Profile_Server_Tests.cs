@@ -21,7 +21,7 @@ namespace IDATA_Plus_Monitor.Tests
         }
 
         /// <summary>
-        /// Signs in as the sign-in handler does (Main_Form_Dlg.11.cs:53-74).
+        /// Signs in as the sign-in handler does (On_Connect_To_Zaltazo_Server_Button_Click).
         /// </summary>
         Zaltazo_Api_Manager Sign_In(bool Is_FD_Device, Dictionary<string, object> Token)
         {

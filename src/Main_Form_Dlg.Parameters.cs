@@ -427,9 +427,9 @@ namespace IDATA_Plus_Monitor
         /// </summary>
         private void On_CAN_Engine_Parameter_Grid_End_Edit(Object sender, DataGridViewCellEventArgs e)
         {
-            if ((e.RowIndex != -1) && (e.ColumnIndex == 9))
+            // Text that is not a number leaves columns 7 and 8 as they were.
+            if ((e.RowIndex != -1) && (e.ColumnIndex == 9) && Double.TryParse(Convert.ToString(Parameters_Grid[9, e.RowIndex].Value), out Double Temp_Coefficient))
             {
-                Double Temp_Coefficient = Convert.ToDouble(Parameters_Grid[9, e.RowIndex].Value);
                 UInt16 N;
                 UInt16 D;
                 UInt16 X = 1;

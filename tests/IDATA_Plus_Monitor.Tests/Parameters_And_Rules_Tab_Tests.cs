@@ -98,6 +98,9 @@ namespace IDATA_Plus_Monitor.Tests
                 Assert.Equal(new object[] { "1", "8", "0.125" }, new[] { Grid[7, 0].Value, Grid[8, 0].Value, Grid[9, 0].Value });
                 Form_Driver.Edit_Cell(Grid, 9, 0, "2.5");
                 Assert.Equal(new object[] { "5", "2", "2.500" }, new[] { Grid[7, 0].Value, Grid[8, 0].Value, Grid[9, 0].Value });
+                // Text that is not a number keeps the last scaling.
+                Form_Driver.Edit_Cell(Grid, 9, 0, "abc");
+                Assert.Equal(new object[] { "5", "2", "2.500" }, new[] { Grid[7, 0].Value, Grid[8, 0].Value, Grid[9, 0].Value });
 
                 Get<Button>(Form, "Add_New_Param_Button").PerformClick();
                 Type_Parameter(Grid, 1, "Rpm", "1B", "18FEF100", "24", "16");

@@ -54,8 +54,10 @@ namespace IDATA_Plus_Monitor
 			Command_To_Send_Details_Object NewCmdSend = Convert_Command_To_Send_FD_To_IData(CmdSend, Report);
 
 			// Rules and histograms are written back unchanged; only parameters, global settings,
-			// periodic commands and the command to send differ between the two formats.
-			Global_Settings_Manager.Save_Application_Settings(NewParams, Rules, Histos, NewCmds, NewGlobal, NewCmdSend, Output_Path);
+			// periodic commands and the command to send differ between the two formats. A source
+			// that failed to load leaves the output file as it was.
+			if (Stat == (int)LOAD_FILE_RETURE_CODE.NO_ERROR_IN_LOAD_FROM_FILE)
+				Global_Settings_Manager.Save_Application_Settings(NewParams, Rules, Histos, NewCmds, NewGlobal, NewCmdSend, Output_Path);
 
 			// An empty string means nothing was adjusted, so the caller can test for "" rather
 			// than null.
@@ -100,8 +102,10 @@ namespace IDATA_Plus_Monitor
 			// CommandToSend
 			Command_To_Send_Details_Object NewCmdSend = Convert_Command_To_Send_IData_To_FD(CmdSend, Report);
 
-			// Rules and histograms pass through unchanged, as in the FD to IData direction.
-			Global_Settings_Manager.Save_Application_Settings(NewParams, Rules, Histos, NewCmds, NewGlobal, NewCmdSend, Output_Path);
+			// Rules and histograms pass through unchanged, and a failed load saves nothing, as in the
+			// FD to IData direction.
+			if (Stat == (int)LOAD_FILE_RETURE_CODE.NO_ERROR_IN_LOAD_FROM_FILE)
+				Global_Settings_Manager.Save_Application_Settings(NewParams, Rules, Histos, NewCmds, NewGlobal, NewCmdSend, Output_Path);
 
 			Conversion_Report = Report.Length > 0 ? Report.ToString() : "";
 			// Only the read status is returned, as in the FD to IData direction.

@@ -176,6 +176,12 @@ namespace IDATA_Plus_Monitor.Tests
             Assert.Equal(0, Back.Params[0].Type);
             Assert.Equal(0, Back.Commands[0].CAN_Type);
             Assert.Equal(42, Back.Global.Device_ID);
+
+            // A source that fails to load leaves the converted file as it was.
+            string Converted = File.ReadAllText(IData_Path);
+            File.WriteAllText(FD_Path, "[PARAM 1]\r\nPARAMETER ID=XYZ\r\n");
+            Assert.Equal(1, Device_Settings_Converter.Convert_FD_To_IData(FD_Path, IData_Path, out _));
+            Assert.Equal(Converted, File.ReadAllText(IData_Path));
         }
     }
 }
